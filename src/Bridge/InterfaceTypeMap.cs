@@ -1,4 +1,4 @@
-using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.TotalStation;
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge

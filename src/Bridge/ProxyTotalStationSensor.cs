@@ -1,4 +1,3 @@
-using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.Scanner.Bridge.Features.Scan;
@@ -33,13 +32,10 @@ using Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Tracking;
 using Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Calibration;
-using Brimeto.Ssi.Interfaces.ClientData;
 using Brimeto.Ssi.Interfaces.Corrections;
 using Brimeto.Ssi.Interfaces.Display;
 using Brimeto.Ssi.Interfaces.InstrumentEdmRange;
 using Brimeto.Ssi.Interfaces.Joystick;
-using Brimeto.Ssi.Interfaces.Menu;
-using Brimeto.Ssi.Interfaces.PowerManager;
 using Brimeto.Ssi.Interfaces.Scanner;
 using Brimeto.Ssi.Interfaces.Servo;
 using Brimeto.Ssi.Interfaces.ServiceInfo;

@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Brimeto.Ssi.Core.Logging;
-using Brimeto.Ssi.DriverProxy.Common.Internal;
-using Brimeto.Ssi.Core.Logging.Internal;
 
 
 

@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Brimeto.Ssi.Core.Logging;
-using Brimeto.Ssi.DriverProxy.Common.Internal;
-using Brimeto.Ssi.Core.Logging.Internal;
 
 
 
@@ -14,8 +11,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 #pragma warning disable 1591
 
 /// <summary>
-/// Adds no accessors; it carries only lifecycle and identity over the native line-of-sight
-/// parameter.
+/// Wraps the native line-of-sight search parameter.
 /// </summary>
 public class ISearchParameterLineOfSightProxy : ISearchParameterProxy {
   private HandleRef swigCPtr;
@@ -62,6 +58,18 @@ public class ISearchParameterLineOfSightProxy : ISearchParameterProxy {
   public override int GetHashCode() {
     return (int)this.swigCPtr.Handle.ToInt64();
   }
+
+  public virtual double getLineOfSight() {
+    double ret = BrimetoSsiTotalStationPINVOKE.ISearchParameterLineOfSightProxy_getLineOfSight(swigCPtr);
+    if (BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual void setLineOfSight(double lineOfSight) {
+    BrimetoSsiTotalStationPINVOKE.ISearchParameterLineOfSightProxy_setLineOfSight(swigCPtr, lineOfSight);
+    if (BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Retrieve();
+  }
+
 }
 
 #pragma warning restore 1591

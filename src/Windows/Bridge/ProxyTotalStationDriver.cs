@@ -1,5 +1,6 @@
 using Brimeto.Ssi.DriverProxy.Common.Windows.Bridge;
 using Brimeto.Ssi.DriverProxy.TotalStation.Bridge;
+using Brimeto.Ssi.Interfaces;
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge
 {

@@ -28,6 +28,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
 
         #endregion
 
+        public AutolockCalibration(ProxySensor proxySensor, IAutolockCalibrationProxy proxy)
+        {
+            _proxy = proxy;
+            _stepMapper = new StepMapper(proxySensor);
+            _calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+        }
+
         #region Implementation - AutolockCalibration
 
         public override event EventHandler<CalibrationStepChangedEventArgs> CalibrationStepChanged

@@ -31,6 +31,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>
             _calibrationStepChangedListenerBridgeContainer;
 
+        public AutolockCalibrationAutomatic(ProxySensor proxySensor, IAutolockAutomaticCalibrationProxy proxy)
+        {
+            _proxy = proxy;
+            _stepMapper = new StepMapper(proxySensor);
+            _calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+        }
+
         /// <summary>
         /// Gets all the steps that are currently supported for this calibration.
         /// </summary>

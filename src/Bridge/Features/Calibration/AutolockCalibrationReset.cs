@@ -22,6 +22,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
         private ICalibrationStepVector _calibrationStepVector;
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> _calibrationStepChangedListenerBridgeContainer;
 
+        public AutolockCalibrationReset(ProxySensor proxySensor, IAutolockCalibrationResetProxy proxy)
+        {
+            _proxy = proxy;
+            _stepMapper = new StepMapper(proxySensor);
+            _calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+        }
+
         /// <summary>
         /// Steps are mapped once, on first access, and the same list is returned afterwards. Later
         /// changes on the native side are not reflected. The native vector is held in a field for

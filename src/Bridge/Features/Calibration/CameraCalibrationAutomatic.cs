@@ -31,6 +31,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>
             _calibrationStepChangedListenerBridgeContainer;
 
+        public CameraCalibrationAutomatic(ProxySensor proxySensor, ICameraCalibrationAutomaticProxy proxy)
+        {
+            _proxy = proxy;
+            _stepMapper = new StepMapper(proxySensor);
+            _calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+        }
+
         /// <summary>
         /// Gets the steps.
         /// </summary>

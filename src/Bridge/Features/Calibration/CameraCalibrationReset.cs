@@ -25,6 +25,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
     private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>
       _calibrationStepChangedListenerBridgeContainer;
 
+    public CameraCalibrationReset(ProxySensor proxySensor, ICameraCalibrationResetProxy proxy)
+    {
+      _proxy = proxy;
+      _stepMapper = new StepMapper(proxySensor);
+      _calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+        proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+    }
+
     public sealed override IEnumerable<ICalibrationStep> Steps
     {
       get

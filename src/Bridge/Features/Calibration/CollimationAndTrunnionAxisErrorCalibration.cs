@@ -27,6 +27,14 @@ internal class CollimationAndTrunnionAxisErrorCalibration : global::Brimeto.Ssi.
 
 	private ICalibrationStepVector _calibrationStepVector;
 
+	public CollimationAndTrunnionAxisErrorCalibration(ProxySensor proxySensor, ICollimationAndTrunnionAxisErrorCalibrationProxy proxy)
+	{
+		_proxy = proxy;
+		_stepMapper = new StepMapper(proxySensor);
+		_calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+			proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+	}
+
 	public sealed override IEnumerable<ICalibrationStep> Steps
 	{
 		get

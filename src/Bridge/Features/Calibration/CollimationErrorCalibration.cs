@@ -27,6 +27,14 @@ internal class CollimationErrorCalibration : global::Brimeto.Ssi.Interfaces.Tota
 
 	private ICalibrationStepVector _calibrationStepVector;
 
+	public CollimationErrorCalibration(ProxySensor proxySensor, ICollimationErrorCalibrationProxy proxy)
+	{
+		_proxy = proxy;
+		_stepMapper = new StepMapper(proxySensor);
+		_calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+			proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+	}
+
 	public sealed override IEnumerable<ICalibrationStep> Steps
 	{
 		get

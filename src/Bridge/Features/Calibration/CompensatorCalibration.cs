@@ -27,6 +27,14 @@ internal class CompensatorCalibration : global::Brimeto.Ssi.Interfaces.TotalStat
 
 	private ICalibrationStepVector _calibrationStepVector;
 
+	public CompensatorCalibration(ProxySensor proxySensor, ITiltCompensatorCalibrationProxy proxy)
+	{
+		_proxy = proxy;
+		_stepMapper = new StepMapper(proxySensor);
+		_calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+			proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+	}
+
 	public sealed override IEnumerable<ICalibrationStep> Steps
 	{
 		get

@@ -27,6 +27,14 @@ internal class FieldCalibrationAutomatic : global::Brimeto.Ssi.Interfaces.TotalS
 
 	private ICalibrationStepVector _calibrationStepVector;
 
+	public FieldCalibrationAutomatic(ProxySensor proxySensor, IFieldCalibrationAutomaticProxy proxy)
+	{
+		_proxy = proxy;
+		_stepMapper = new StepMapper(proxySensor);
+		_calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+			proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+	}
+
 	public sealed override IEnumerable<ICalibrationStep> Steps
 	{
 		get

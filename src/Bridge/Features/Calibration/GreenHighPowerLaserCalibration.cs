@@ -27,6 +27,14 @@ internal class GreenHighPowerLaserCalibration : global::Brimeto.Ssi.Interfaces.T
 
 	private ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> _calibrationStepChangedListenerBridgeContainer;
 
+	public GreenHighPowerLaserCalibration(ProxySensor proxySensor, IGreenHighPowerLaserCalibrationProxy proxy)
+	{
+		_proxy = proxy;
+		_stepMapper = new StepMapper(proxySensor);
+		_calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+			proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+	}
+
 	public override event EventHandler<CalibrationStepChangedEventArgs> CalibrationStepChanged
 	{
 		add

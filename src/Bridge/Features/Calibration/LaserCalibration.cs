@@ -24,6 +24,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
     private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>
       _calibrationStepChangedListenerBridgeContainer;
 
+    public LaserCalibration(ProxySensor proxySensor, ILaserCalibrationProxy proxy)
+    {
+      _proxy = proxy;
+      _stepMapper = new StepMapper(proxySensor);
+      _calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+        proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+    }
+
     public sealed override IEnumerable<ICalibrationStep> Steps
     {
       get

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Wrapper = Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
-using Common = Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using CommonBridge = Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
@@ -11,6 +10,8 @@ using calibration = Brimeto.Ssi.Interfaces.TotalStation.Calibration;
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
 {
+    using Common = Brimeto.Ssi.DriverProxy.Common.Wrapper;
+
     /// <summary>
     /// Derived implementation of the System calibration report which gets used/called by the Windows application
     /// </summary>
@@ -21,6 +22,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> _calibrationStepChangedListenerBridgeContainer;
         private List<ICalibrationStep> _calibrationSteps;
         private Common.ICalibrationStepVector _calibrationStepVector;
+
+        public SystemCalibrationReport(ProxySensor proxySensor, Wrapper.ISystemCalibrationReportProxy proxy)
+        {
+            _proxy = proxy;
+            _stepMapper = new StepMapper(proxySensor);
+            _calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+        }
 
         /// <inheritdoc />
         public sealed override IEnumerable<ICalibrationStep> Steps

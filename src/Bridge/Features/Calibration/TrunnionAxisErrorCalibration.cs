@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Wrapper = Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
-using Common = Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using CommonBridge = Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
@@ -12,6 +11,8 @@ using calibration = Brimeto.Ssi.Interfaces.TotalStation.Calibration;
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
 {
+    using Common = Brimeto.Ssi.DriverProxy.Common.Wrapper;
+
     /// <summary>
     /// Derived implementation of the Trunnion axis error calibration which gets used/called by the Windows application
     /// </summary>
@@ -22,6 +23,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> _calibrationStepChangedListenerBridgeContainer;
         private List<ICalibrationStep> _calibrationSteps;
         private Common.ICalibrationStepVector _calibrationStepVector;
+
+        public TrunnionAxisErrorCalibration(ProxySensor proxySensor, Wrapper.ITrunnionAxisErrorCalibrationProxy proxy)
+        {
+            _proxy = proxy;
+            _stepMapper = new StepMapper(proxySensor);
+            _calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+        }
 
         /// <inheritdoc />
         public sealed override IEnumerable<ICalibrationStep> Steps

@@ -1,8 +1,6 @@
 using System;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Interfaces.TotalStation.Corrections;
-using Brimeto.Ssi.DriverCommon.Core.Wrapper;
-using Brimeto.Ssi.DriverCommon.Interfaces;
 using Brimeto.Ssi.DriverCommon.Interfaces.Corrections;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;

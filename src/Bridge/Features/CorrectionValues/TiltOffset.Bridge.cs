@@ -1,4 +1,3 @@
-using Brimeto.Ssi.Angles;
 using Brimeto.Ssi.DriverCommon.Interfaces.Corrections;
 using Brimeto.Ssi.Interfaces.TotalStation.Corrections;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Corrections;

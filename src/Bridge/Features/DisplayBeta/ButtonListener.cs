@@ -1,4 +1,3 @@
-using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 using Brimeto.Ssi.Interfaces.Display;
 

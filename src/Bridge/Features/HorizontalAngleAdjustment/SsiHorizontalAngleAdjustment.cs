@@ -4,7 +4,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.HorizontalAngleAd
 	using Common.Wrapper;
 	using Connection;
 	using Wrapper;
-	using DriverCommon;
 	using DriverCommon.Interfaces.TotalStation;
 
 

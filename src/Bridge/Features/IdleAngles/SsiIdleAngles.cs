@@ -5,7 +5,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.IdleAngles
 	using Common.Wrapper;
 	using Connection;
 	using Wrapper;
-	using DriverCommon;
 	using DriverCommon.Interfaces.TotalStation;
 	using Interfaces;
 	using Interfaces.TotalStation;

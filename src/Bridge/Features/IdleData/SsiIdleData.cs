@@ -5,9 +5,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.IdleData
 	using Common.Wrapper;
 	using Connection;
 	using Wrapper;
-	using Observations;
 	using Measurement;
-	using DriverCommon;
 	using DriverCommon.Interfaces.TotalStation.Observations;
 	using Interfaces;
 	using Interfaces.TotalStation.Observations;

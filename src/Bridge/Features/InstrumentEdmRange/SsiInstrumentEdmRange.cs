@@ -4,7 +4,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.InstrumentEdmRang
 	using Common.Wrapper;
 	using Connection;
 	using Wrapper;
-	using DriverCommon;
 	using DriverCommon.Interfaces.InstrumentEdmRange;
 	using DriverCommon.Interfaces.TotalStation.InstrumentEdmRange;
 	using Interfaces.InstrumentEdmRange;

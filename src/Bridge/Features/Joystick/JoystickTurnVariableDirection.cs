@@ -2,7 +2,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Joystick
 {
 	using Common.Bridge;
 	using Wrapper;
-	using DriverCommon;
 
 
 	/// <summary>

@@ -1,11 +1,9 @@
 #region Namespaces
 
-using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 
-using ProxyController = Brimeto.Ssi.DriverCommon.ProxyController;
 #endregion
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement

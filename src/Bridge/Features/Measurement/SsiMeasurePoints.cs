@@ -1,6 +1,5 @@
 using System.Linq;
 using Brimeto.Ssi.DriverCommon;
-using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;

@@ -5,9 +5,7 @@ using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
-using Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
-using Brimeto.Ssi.Interfaces.Tilt;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement

@@ -2,6 +2,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement
 {
 
     using Brimeto.Ssi.DriverProxy.Common.Wrapper;
+    using Brimeto.Ssi.Interfaces;
     using Brimeto.Ssi.Interfaces.TotalStation;
     using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 
@@ -24,7 +25,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement
         {
             get
             {
-                return InterfaceTypeTotalStation.SearchAndMeasure;
+                return (InterfaceType)InterfaceTypeTotalStation.SearchAndMeasure;
             }
         }
     }

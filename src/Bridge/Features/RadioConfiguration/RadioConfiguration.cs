@@ -5,7 +5,6 @@ using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 using Brimeto.Ssi.Interfaces.TotalStation.RadioConfigurationTS;
 
-using ProxyController = Brimeto.Ssi.DriverCommon.ProxyController;
 #endregion
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.RadioConfiguration

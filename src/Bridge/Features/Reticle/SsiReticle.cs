@@ -3,12 +3,9 @@
 using System;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
-using Brimeto.Ssi.DriverProxy.Common;
-using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 
-using ProxyController = Brimeto.Ssi.DriverCommon.ProxyController;
 #endregion
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Reticle

@@ -1,4 +1,3 @@
-using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 

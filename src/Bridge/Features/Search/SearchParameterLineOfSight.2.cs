@@ -2,11 +2,9 @@
 
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
-using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 
 
-using ProxyController = Brimeto.Ssi.DriverCommon.ProxyController;
 #endregion
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Search

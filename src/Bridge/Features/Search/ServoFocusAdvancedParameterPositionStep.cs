@@ -4,7 +4,6 @@ using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServoFocusAdvanced;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 
-using ProxyController = Brimeto.Ssi.DriverCommon.ProxyController;
 
 #endregion
 

@@ -5,13 +5,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search;
-using Brimeto.Ssi.DriverProxy.Common;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 using Brimeto.Ssi.Interfaces.TotalStation.Search;
 
-using ProxyController = Brimeto.Ssi.DriverCommon.ProxyController;
 #endregion
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Search

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Brimeto.Ssi.Connection;
-using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.ServiceInfo;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServiceInfo;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;

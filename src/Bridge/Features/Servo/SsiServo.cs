@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Brimeto.Ssi.DriverCommon;
-using Brimeto.Ssi.DriverCommon.Core.Exceptions;
-using Brimeto.Ssi.DriverCommon.Interfaces;
 using Brimeto.Ssi.DriverCommon.Interfaces.Servo;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;

@@ -1,7 +1,5 @@
 using System;
 
-using Brimeto.Ssi.DriverCommon;
-using Brimeto.Ssi.DriverCommon.Core.Exceptions;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;

@@ -3,7 +3,6 @@ using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServoFocusAdvanced;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.Interfaces.TotalStation.ServoFocusAdvanced;
-using Brimeto.Ssi.DriverCommon.Linq;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 

@@ -8,7 +8,6 @@ using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServoFocusAdvanced;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces.TotalStation.ServoFocusAdvanced;
-using Brimeto.Ssi.DriverCommon.Linq;
 using Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Search;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 

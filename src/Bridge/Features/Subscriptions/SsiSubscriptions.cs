@@ -1,5 +1,3 @@
-using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
-
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Subscriptions
 {
     internal class SsiSubscriptions : Common.Bridge.Features.Subscriptions.SsiSubscriptions

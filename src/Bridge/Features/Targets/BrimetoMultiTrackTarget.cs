@@ -31,13 +31,13 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
                 return
                     MappingTable<BrimetoMultiTrackCheckIdModeMap, BrimetoMultiTrackCheckIdMode,
                             BrimetoMultiTrackCheckIdModeProxy>.Map.MapValueToKey(
-                        ProxyObject.getBrimetoMultiTrackTarget().getCheckIdMode());
+                        ITargetProxy.getBrimetoMultiTrackTarget(ProxyObject).getCheckIdMode());
             }
             set
             {
                 // The public value is translated before it reaches the driver, so only modes
                 // listed in the table can be set.
-                ProxyObject.getBrimetoMultiTrackTarget().setCheckIdMode(
+                ITargetProxy.getBrimetoMultiTrackTarget(ProxyObject).setCheckIdMode(
                     MappingTable<BrimetoMultiTrackCheckIdModeMap, BrimetoMultiTrackCheckIdMode,
                         BrimetoMultiTrackCheckIdModeProxy>.Map.MapKeyToValue(value));
             }
@@ -48,7 +48,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             // The driver list is fetched now, but Select is deferred: each mode is translated only
             // when the caller enumerates the result, and again on every enumeration.
-            return ProxyObject.getBrimetoMultiTrackTarget().listSupportedCheckIdModes()
+            return ITargetProxy.getBrimetoMultiTrackTarget(ProxyObject).listSupportedCheckIdModes()
                 .Select(supportedCheckIdMode =>
                     MappingTable<BrimetoMultiTrackCheckIdModeMap, BrimetoMultiTrackCheckIdMode,
                             BrimetoMultiTrackCheckIdModeProxy>.Map

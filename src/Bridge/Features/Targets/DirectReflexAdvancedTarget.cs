@@ -74,7 +74,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             get
             {
-                return ProxyObject.getDirectReflexAdvancedTarget();
+                return ITargetProxy.getDirectReflexAdvancedTarget(ProxyObject);
             }
         }
     }

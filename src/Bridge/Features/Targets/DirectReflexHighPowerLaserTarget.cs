@@ -17,7 +17,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             get
             {
-                return ProxyObject.getDirectReflexHighPowerLaserTarget().getLaserOffset();
+                return ITargetProxy.getDirectReflexHighPowerLaserTarget(ProxyObject).getLaserOffset();
             }
         }
     }

@@ -16,11 +16,11 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             get
             {
-                return ProxyObject.getDirectReflexTarget().getLaserPointerActive();
+                return ITargetProxy.getDirectReflexTarget(ProxyObject).getLaserPointerActive();
             }
             set
             {
-                ProxyObject.getDirectReflexTarget().setLaserPointerActive(value);
+                ITargetProxy.getDirectReflexTarget(ProxyObject).setLaserPointerActive(value);
             }
         }
         /// <summary>
@@ -30,7 +30,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             get
             {
-                return ProxyObject.getDirectReflexTarget().getLaserPointerSupported();
+                return ITargetProxy.getDirectReflexTarget(ProxyObject).getLaserPointerSupported();
             }
         }
     }

@@ -17,11 +17,11 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             get
             {
-                return LaserModeMap.Map.MapValueToKey(ProxyObject.getGreenHighPowerLaserTarget().getLaserMode());
+                return LaserModeMap.Map.MapValueToKey(ITargetProxy.getGreenHighPowerLaserTarget(ProxyObject).getLaserMode());
             }
             set
             {
-                ProxyObject.getGreenHighPowerLaserTarget().setLaserMode(LaserModeMap.Map.MapKeyToValue(value));
+                ITargetProxy.getGreenHighPowerLaserTarget(ProxyObject).setLaserMode(LaserModeMap.Map.MapKeyToValue(value));
             }
         }
 
@@ -32,11 +32,11 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             get
             {
-                return ProxyObject.getGreenHighPowerLaserTarget().getDistance();
+                return ITargetProxy.getGreenHighPowerLaserTarget(ProxyObject).getDistance();
             }
             set
             {
-                ProxyObject.getGreenHighPowerLaserTarget().setDistance(value);
+                ITargetProxy.getGreenHighPowerLaserTarget(ProxyObject).setDistance(value);
             }
         }
         /// <summary>
@@ -46,7 +46,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             get
             {
-                return LaserStateMap.Map.MapValueToKey(ProxyObject.getGreenHighPowerLaserTarget().getState());
+                return LaserStateMap.Map.MapValueToKey(ITargetProxy.getGreenHighPowerLaserTarget(ProxyObject).getState());
             }
             private set
             {

@@ -19,18 +19,18 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
             get
             {
                 // The device's current mode is mapped back to the public enum on every read.
-                return LaserOperationModeMap.Map.MapValueToKey(ProxyObject.getLaserPointerAdvancedTarget().getLaserPointerAdvancedOperationMode());
+                return LaserOperationModeMap.Map.MapValueToKey(ITargetProxy.getLaserPointerAdvancedTarget(ProxyObject).getLaserPointerAdvancedOperationMode());
             }
             set
             {
-                ProxyObject.getLaserPointerAdvancedTarget().getLaserPointerAdvancedOperationMode();
+                ITargetProxy.getLaserPointerAdvancedTarget(ProxyObject).setLaserPointerAdvancedOperationMode(LaserOperationModeMap.Map.MapKeyToValue(value));
             }
         }
         private ILaserPointerAdvancedTargetProxy AsLaserPointerAdvancedTargetProxy
         {
             get
             {
-                return ProxyObject.getLaserPointerAdvancedTarget();
+                return ITargetProxy.getLaserPointerAdvancedTarget(ProxyObject);
             }
         }
         /// <summary>

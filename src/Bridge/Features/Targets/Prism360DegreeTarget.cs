@@ -21,7 +21,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             get
             {
-                return TargetLockModeMap.Map.MapValueToKey(ProxyObject.getPrism360DegreeTarget().getTargetLockMode());
+                return TargetLockModeMap.Map.MapValueToKey(ITargetProxy.getPrism360DegreeTarget(ProxyObject).getTargetLockMode());
             }
             set
             {
@@ -32,7 +32,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
                     throw new ArgumentException("Value is not in list of supported target lock modes.", nameof(value));
                 }
 
-                ProxyObject.getPrism360DegreeTarget().setTargetLockMode(TargetLockModeMap.Map.MapKeyToValue(value));
+                ITargetProxy.getPrism360DegreeTarget(ProxyObject).setTargetLockMode(TargetLockModeMap.Map.MapKeyToValue(value));
             }
         }
 
@@ -42,7 +42,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         /// </summary>
         public IEnumerable<Prism360DegreeTargetLockMode> ListSupportedTargetLockModes()
         {
-            return ProxyObject.getPrism360DegreeTarget().listSupportedTargetLockModes().Select(supportedTargetLockMode => TargetLockModeMap.Map.MapValueToKey(supportedTargetLockMode));
+            return ITargetProxy.getPrism360DegreeTarget(ProxyObject).listSupportedTargetLockModes().Select(supportedTargetLockMode => TargetLockModeMap.Map.MapValueToKey(supportedTargetLockMode));
         }
 
         /// <summary>

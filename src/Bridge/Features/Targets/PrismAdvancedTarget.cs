@@ -19,14 +19,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         }
         private static IEnumerable<WorkingMode> GetSupportedworkingModes(ITargetProxy proxyObject)
         {
-            return proxyObject.getPrismAdvancedTarget().listSupportedWorkingModes().Select(supportedWorkingMode => WorkingModeMap.Map.MapValueToKey(supportedWorkingMode));
+            return ITargetProxy.getPrismAdvancedTarget(proxyObject).listSupportedWorkingModes().Select(supportedWorkingMode => WorkingModeMap.Map.MapValueToKey(supportedWorkingMode));
         }
 
         public WorkingMode WorkingMode
         {
             get
             {
-                return WorkingModeMap.Map.MapValueToKey(ProxyObject.getPrismAdvancedTarget().getWorkingMode());
+                return WorkingModeMap.Map.MapValueToKey(ITargetProxy.getPrismAdvancedTarget(ProxyObject).getWorkingMode());
             }
             set
             {
@@ -37,7 +37,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
                     throw new ArgumentException("Value is not in list of supported working modes.", nameof(value));
                 }
 
-                ProxyObject.getPrismAdvancedTarget().setWorkingMode(WorkingModeMap.Map.MapKeyToValue(value));
+                ITargetProxy.getPrismAdvancedTarget(ProxyObject).setWorkingMode(WorkingModeMap.Map.MapKeyToValue(value));
             }
         }
 
@@ -48,7 +48,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         {
             get
             {
-                return TargetStateMap.Map.MapValueToKey(ProxyObject.getPrismAdvancedTarget().getState());
+                return TargetStateMap.Map.MapValueToKey(ITargetProxy.getPrismAdvancedTarget(ProxyObject).getState());
             }
         }
 
@@ -58,7 +58,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         /// </summary>
         public IEnumerable<WorkingMode> ListSupportedWorkingModes()
         {
-            return ProxyObject.getPrismAdvancedTarget().listSupportedWorkingModes().Select(supportedWorkingMode => WorkingModeMap.Map.MapValueToKey(supportedWorkingMode));
+            return ITargetProxy.getPrismAdvancedTarget(ProxyObject).listSupportedWorkingModes().Select(supportedWorkingMode => WorkingModeMap.Map.MapValueToKey(supportedWorkingMode));
         }
 
         /// <summary>

@@ -8,8 +8,6 @@ using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
-using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
-using Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Calibration;
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
 {
@@ -29,7 +27,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
 
       // The connection is checked before the driver target interface is fetched, so a sensor that
       // is not ready fails here with NotConnectedException.
-      if (this._proxySensor.ConnectionState != ConnectionState.Ready)
+      if (this._proxySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
 
       this._interfaceProxy = ISsiTargetsProxy.getSsiTargets(interfaceProxy);
@@ -47,7 +45,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
     public override IEnumerable<TargetType> ListSupportedTargetTypes()
     {
       // Each public call rechecks the connection because the sensor can drop after construction.
-      if (this._proxySensor.ConnectionState != ConnectionState.Ready)
+      if (this._proxySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       // The sequence is mapped lazily, so each driver type is translated only when the caller
       // enumerates it, and a driver type with no entry in TargetTypeMap fails only at that point.
@@ -56,7 +54,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
 
     public override ITarget GetTarget()
     {
-      if (this._proxySensor.ConnectionState != ConnectionState.Ready)
+      if (this._proxySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       // The driver target is wrapped in a new object on every call, so two calls give two distinct
       // wrappers for one current target.
@@ -65,7 +63,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
 
     public override void SetTarget(ITarget target)
     {
-      if (this._proxySensor.ConnectionState != ConnectionState.Ready)
+      if (this._proxySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       if (target == null)
         throw new ArgumentNullException(nameof (target));
@@ -78,7 +76,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
 
     public override ITarget CreateTarget(TargetType targetType)
     {
-      if (this._proxySensor.ConnectionState != ConnectionState.Ready)
+      if (this._proxySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       // The public type is translated to the driver type before creation, and the driver's result
       // is wrapped again by its reported type, not by the type that was requested.

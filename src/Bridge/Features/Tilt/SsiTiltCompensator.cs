@@ -1,5 +1,3 @@
-using Brimeto.Ssi.DriverCommon;
-using Brimeto.Ssi.DriverCommon.Interfaces.Common;
 using Brimeto.Ssi.DriverCommon.Interfaces.Tilt;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;

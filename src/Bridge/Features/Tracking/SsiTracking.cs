@@ -3,10 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 
 
-using Brimeto.Ssi.Connection;
-using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement;
-using Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Targets;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 

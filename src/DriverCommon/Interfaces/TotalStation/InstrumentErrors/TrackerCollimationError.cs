@@ -1,0 +1,20 @@
+using Brimeto.Ssi.Interfaces.TotalStation.Corrections;
+
+namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.InstrumentErrors
+{
+    /// <summary>
+    /// The collimation error of the tracker of the instrument.
+    /// </summary>
+    public class TrackerCollimationError : ITrackerCollimationError
+    {
+        public TrackerCollimationError(double horizontalAngle, double verticalAngle)
+        {
+            HorizontalAngle = horizontalAngle;
+            VerticalAngle = verticalAngle;
+        }
+
+        public double HorizontalAngle { get; private set; }
+
+        public double VerticalAngle { get; private set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
+
+/// <summary>Native calibration requirement kinds.</summary>
+public enum CalibrationRequirementTypeProxy {
+  SlopeDistance = 1,
+  VerticalAngle = 2
+}
+
+}

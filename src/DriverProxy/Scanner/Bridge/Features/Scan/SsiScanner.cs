@@ -1,0 +1,26 @@
+using Brimeto.Ssi.Connection;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Common.Wrapper;
+using Brimeto.Ssi.Interfaces.Scanner;
+
+namespace Brimeto.Ssi.DriverProxy.Scanner.Bridge.Features.Scan
+{
+    /// <summary>
+    /// Bridge-implementation of <see cref="ISsiScanner"/> on the native scanner interface.
+    /// </summary>
+    internal class SsiScanner : ISsiScanner
+    {
+        private readonly ProxySensor _proxySensor;
+        private readonly ISsiInterfaceProxy _interfaceProxy;
+
+        public SsiScanner(ProxySensor proxySensor, ISsiInterfaceProxy interfaceProxy)
+        {
+            _proxySensor = proxySensor;
+            if (_proxySensor.ConnectionState != ConnectionState.Connected)
+            {
+                throw new NotConnectedException();
+            }
+            _interfaceProxy = interfaceProxy;
+        }
+    }
+}

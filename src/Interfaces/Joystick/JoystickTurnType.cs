@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces.Joystick
+{
+    /// <summary>
+    /// Kinds of joystick turns.
+    /// </summary>
+    public enum JoystickTurnType
+    {
+        JoystickTurnPresetDirection,
+        JoystickTurnVariableDirection
+    }
+}

@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces.Servo
+{
+    /// <summary>
+    /// Whether the instrument is turning.
+    /// </summary>
+    public enum TurnToState
+    {
+        NotTurning,
+        Turning
+    }
+}

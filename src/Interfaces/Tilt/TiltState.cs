@@ -1,0 +1,15 @@
+namespace Brimeto.Ssi.Interfaces.Tilt
+{
+    /// <summary>
+    /// State of the tilt sensor.
+    /// </summary>
+    public enum TiltState
+    {
+        Unknown,
+        Ok,
+        OutOfRange,
+        NeedsCalibration,
+        NeedsCheck,
+        VibrationDetected
+    }
+}

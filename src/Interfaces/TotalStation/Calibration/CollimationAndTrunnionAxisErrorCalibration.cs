@@ -1,0 +1,8 @@
+using Brimeto.Ssi.Interfaces.Calibration;
+
+namespace Brimeto.Ssi.Interfaces.TotalStation.Calibration
+{
+    public abstract class CollimationAndTrunnionAxisErrorCalibration : CalibrationContainer
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Observations
+{
+    /// <summary>
+    /// One value the instrument observed.
+    /// </summary>
+    public interface IObservation
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Observations
+{
+    public enum MeasurementMode
+    {
+        Coarse,
+        Fine
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Observations
+{
+    public enum MeasurementState
+    {
+        NotMeasuring,
+        Measuring,
+        Cancelling
+    }
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Search
+{
+    public enum SearchState
+    {
+        NotSearching,
+        Searching
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Search
+{
+    public enum SearchView
+    {
+        SmallView,
+        WideView,
+        WideAndSmallView
+    }
+}

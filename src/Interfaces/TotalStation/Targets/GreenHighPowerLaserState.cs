@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    public enum GreenHighPowerLaserState
+    {
+        Ok,
+        Overheat,
+        OverheatShutdown,
+        Service
+    }
+}

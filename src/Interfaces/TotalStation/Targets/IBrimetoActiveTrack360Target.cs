@@ -1,0 +1,6 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    public interface IBrimetoActiveTrack360Target : IPrismIdTarget
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// A plain prism.
+    /// </summary>
+    public interface IPrismTarget : ITarget
+    {
+    }
+}

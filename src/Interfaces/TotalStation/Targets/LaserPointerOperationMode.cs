@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    public enum LaserPointerOperationMode
+    {
+        Off,
+        LowLight,
+        Standard,
+        ExtendedRangeFlashing
+    }
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    public enum TargetState
+    {
+        Unlocked,
+        Locked
+    }
+}

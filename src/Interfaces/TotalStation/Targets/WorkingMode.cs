@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    public enum WorkingMode
+    {
+        Manual,
+        Autolock,
+        Searchlock
+    }
+}

@@ -1,0 +1,8 @@
+using Brimeto.Ssi.Interfaces.Calibration;
+
+namespace Brimeto.Ssi.Interfaces.Vision.Calibration
+{
+    public abstract class CameraCalibrationAutomatic : CalibrationContainer
+    {
+    }
+}

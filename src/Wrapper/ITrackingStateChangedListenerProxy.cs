@@ -1,0 +1,127 @@
+namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
+
+  using System;
+  using System.Runtime.InteropServices;
+
+/// <summary>
+/// Director class: a subclass overrides trackingStateChanged to receive tracking states.
+/// </summary>
+public class ITrackingStateChangedListenerProxy : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  private GCHandle _gcHandle;
+
+  internal ITrackingStateChangedListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ITrackingStateChangedListenerProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ITrackingStateChangedListenerProxy() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          BrimetoSsiTotalStationPINVOKE.delete_ITrackingStateChangedListenerProxy(swigCPtr);
+          SwigDirectorDisconnect();
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public override bool Equals(object obj) {
+    bool equal = false;
+    if (obj is ITrackingStateChangedListenerProxy) {
+      equal = ((ITrackingStateChangedListenerProxy)obj).swigCPtr.Handle.ToInt64() == swigCPtr.Handle.ToInt64();
+    }
+    return equal;
+  }
+
+  public override int GetHashCode() {
+  	return (int)swigCPtr.Handle.ToInt64();
+  }
+
+  public virtual void trackingStateChanged(TrackingStateChangedEventProxy arg0) {
+    BrimetoSsiTotalStationPINVOKE.ITrackingStateChangedListenerProxy_trackingStateChanged(swigCPtr, TrackingStateChangedEventProxy.getCPtr(arg0));
+    if (BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Retrieve();
+  }
+  public
+ITrackingStateChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_ITrackingStateChangedListenerProxy(), true) {
+    if (BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Retrieve();
+    SwigDirectorConnect();
+  }
+
+  private void SwigDirectorConnect() {
+    _gcHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+    if (SwigDerivedClassHasMethod("trackingStateChanged", swigMethodTypes0))
+      lock (directorMap0) directorMap0.Add(swigCPtr.Handle, _gcHandle);
+    BrimetoSsiTotalStationPINVOKE.ITrackingStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+  }
+
+  private void SwigDirectorDisconnect() {
+    lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+  }
+
+  private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
+    System.Reflection.MethodInfo[] methodInfos = this.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+    System.Reflection.MethodInfo methodInfo = null;
+    foreach (System.Reflection.MethodInfo candidate in methodInfos) {
+      if (candidate.Name == methodName) {
+        System.Reflection.ParameterInfo[] parameterInfos = candidate.GetParameters();
+        if (parameterInfos != null && parameterInfos.Length == methodTypes.Length) {
+          bool parametersMatch = true;
+          for (int i = 0; i < parameterInfos.Length; i++) {
+            if (parameterInfos[i].ParameterType != methodTypes[i]) {
+              parametersMatch = false;
+              break;
+            }
+          }
+          if (parametersMatch) {
+            methodInfo = candidate;
+            break;
+          }
+        }
+      }
+    }
+    return methodInfo != null && typeof(ITrackingStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+  }
+
+  [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateITrackingStateChangedListenerProxy_0))]
+  private static void SwigDirectortrackingStateChanged(IntPtr intPtr, IntPtr arg0) {
+    lock (directorMap0) ((ITrackingStateChangedListenerProxy)directorMap0[intPtr].Target).trackingStateChanged(new TrackingStateChangedEventProxy(arg0, false));
+  }
+
+  public class ObjCRuntime {
+    public ObjCRuntime() {
+    }
+
+    public class MonoPInvokeCallbackAttribute : Attribute {
+      private Type type;
+      public MonoPInvokeCallbackAttribute (Type t) {
+        type = t;
+      }
+    }
+
+    public class MonoNativeFunctionWrapperAttribute : Attribute {
+      public MonoNativeFunctionWrapperAttribute () {
+      }
+    }
+  }
+
+  [ObjCRuntime.MonoNativeFunctionWrapperAttribute()]
+  public delegate void SwigDelegateITrackingStateChangedListenerProxy_0(IntPtr intPtr, IntPtr arg0);
+  private static SwigDelegateITrackingStateChangedListenerProxy_0 swigDelegate0 = new SwigDelegateITrackingStateChangedListenerProxy_0(SwigDirectortrackingStateChanged);
+  private static Type[] swigMethodTypes0 = new Type[] { typeof(TrackingStateChangedEventProxy) };
+  private static System.Collections.Generic.Dictionary<IntPtr, GCHandle> directorMap0 = new System.Collections.Generic.Dictionary<IntPtr, GCHandle>();
+}
+
+}
