@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
-using Brimeto.Ssi.DriverProxy.Common.Bridge;
-using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Display;
 using Brimeto.Ssi.Interfaces.Scanner;
@@ -84,13 +81,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             for (int y = 0; y < height; y++)
                 for (int x = 0; x < width; x++)
                     Assert.Equal(Dark(x, y) ? '#' : '.', rows[startY + y][startX + x]);
-        }
-
-        private static void Disconnect(ISensor sensor)
-        {
-            var sensorProxy = (ISensorProxy)typeof(ProxySensor)
-                .GetField("_sensorProxy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sensor);
-            sensorProxy.disconnect();
         }
 
         // J30 RadioConfiguration
@@ -244,7 +234,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var display = sensor.GetInterface<ISsiDisplayBeta>();
             var radio = sensor.GetInterface<ISsiRadioConfigurationTS>();
             var configuration = radio.GetRadioConfiguration();
-            Disconnect(sensor);
+            TestDriver.Disconnect(sensor);
 
             Assert.Throws<NotConnectedException>(() => display.ListSupportedElementTypes());
             Assert.Throws<NotConnectedException>(() => display.ListSupportedButtonTypes());

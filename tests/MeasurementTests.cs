@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Threading;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations;
-using Brimeto.Ssi.DriverProxy.Common.Bridge;
-using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Tilt;
 using Brimeto.Ssi.Interfaces.TotalStation;
@@ -31,36 +27,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         [DllImport("BrimetoSsiNative")]
         private static extern void standin_setTargetId(IntPtr sensor, int id);
 
-        /// <summary>Collects the events of one handler; Wait blocks until enough have come or a timeout.</summary>
-        private sealed class Events<T>
-        {
-            private readonly List<T> _items = new List<T>();
-
-            public void Handler(object sender, T e)
-            {
-                lock (_items)
-                {
-                    _items.Add(e);
-                    Monitor.PulseAll(_items);
-                }
-            }
-
-            public List<T> Wait(int count)
-            {
-                var deadline = DateTime.UtcNow.AddSeconds(5);
-                lock (_items)
-                {
-                    while (_items.Count < count)
-                    {
-                        var left = deadline - DateTime.UtcNow;
-                        if (left <= TimeSpan.Zero || !Monitor.Wait(_items, left))
-                            break;
-                    }
-                    return new List<T>(_items);
-                }
-            }
-        }
-
         private sealed class ForeignTarget : ITarget
         {
             public TargetType TargetType => TargetType.Prism;
@@ -72,13 +38,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
 
         private sealed class ForeignAimingParameter : ITargetAimingParameter
         {
-        }
-
-        private static void Disconnect(ISensor sensor)
-        {
-            var sensorProxy = (ISensorProxy)typeof(ProxySensor)
-                .GetField("_sensorProxy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sensor);
-            sensorProxy.disconnect();
         }
 
         private static T Single<T>(IObservationContainer container) => container.Observations.OfType<T>().Single();
@@ -126,7 +85,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         {
             var targets = TestDriver.ConnectedSensor().GetInterface<ISsiTargets>();
             var changed = new Events<TargetChangedEventArgs>();
-            targets.TargetChanged += changed.Handler;
+            targets.TargetChanged += changed.Add;
             var kinds = Enum.GetValues(typeof(TargetType)).Cast<TargetType>().ToList();
             Assert.Equal(kinds.OrderBy(k => k), targets.ListSupportedTargetTypes().OrderBy(k => k));
 
@@ -192,7 +151,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             standin_moveTarget(TestDriver.Native(sensor), 0.5, 1.55, 42.0);
             var measurement = sensor.GetInterface<ISsiMeasurement>();
             var states = new Events<MeasurementStateChangedEventArgs>();
-            measurement.MeasurementStateChanged += states.Handler;
+            measurement.MeasurementStateChanged += states.Add;
 
             var angles = Parameter<MeasurementParameterAngle>(measurement, MeasurementParameterType.Angles);
             angles.Angles = new SphericalAngles(0.3, 1.4);
@@ -319,7 +278,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         {
             var measurement = TestDriver.ConnectedSensor().GetInterface<ISsiMeasurement>();
             var states = new Events<MeasurementStateChangedEventArgs>();
-            measurement.MeasurementStateChanged += states.Handler;
+            measurement.MeasurementStateChanged += states.Add;
             measurement.CancelMeasure();
             Assert.Equal(new[] { MeasurementState.Cancelling, MeasurementState.NotMeasuring },
                 states.Wait(2).Select(e => e.MeasurementState));
@@ -345,8 +304,8 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Equal(new[] { MeasurementParameterType.PointList }, measurePoints.ListSupportedMeasurementParameterTypes());
             var data = new Events<MeasureDataEventArgs>();
             var states = new Events<MeasurementStateChangedEventArgs>();
-            measurePoints.Data += data.Handler;
-            measurePoints.MeasurementStateChanged += states.Handler;
+            measurePoints.Data += data.Add;
+            measurePoints.MeasurementStateChanged += states.Add;
             var points = new[] { new Spherical3DPoint(0.1, 1.5, 10.0), new Spherical3DPoint(0.2, 1.6, 20.0), new Spherical3DPoint(0.3, 1.7, 30.0) };
             var list = (MeasurementParameterPointList)measurePoints.CreateMeasurementParameter(MeasurementParameterType.PointList);
             list.PointList = points;
@@ -438,7 +397,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var measurePoints = sensor.GetInterface<ISsiMeasurePoints>();
             var aiming = sensor.GetInterface<ISsiTargetAimingBeta>();
             var scanning = sensor.GetInterface<ISsiTargetIdScanning>();
-            Disconnect(sensor);
+            TestDriver.Disconnect(sensor);
 
             Assert.Throws<NotConnectedException>(() => targets.GetTarget());
             Assert.Throws<NotConnectedException>(() => measurement.Measure(new MeasurementSettings(MeasurementType.Angles, new IMeasurementParameter[0])));

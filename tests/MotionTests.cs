@@ -1,13 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using Brimeto.Ssi.DriverCommon.Interfaces.Joystick;
 using Brimeto.Ssi.DriverCommon.Interfaces.Servo;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServoFocusAdvanced;
-using Brimeto.Ssi.DriverProxy.Common.Bridge;
-using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Joystick;
 using Brimeto.Ssi.Interfaces.Servo;
@@ -20,36 +15,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
     public class MotionTests
     {
         private const double Tolerance = 1e-9;
-
-        /// <summary>Collects the events of one handler; Wait blocks until enough have come or a timeout.</summary>
-        private sealed class Events<T>
-        {
-            private readonly List<T> _items = new List<T>();
-
-            public void Handler(object sender, T e)
-            {
-                lock (_items)
-                {
-                    _items.Add(e);
-                    Monitor.PulseAll(_items);
-                }
-            }
-
-            public List<T> Wait(int count)
-            {
-                var deadline = DateTime.UtcNow.AddSeconds(5);
-                lock (_items)
-                {
-                    while (_items.Count < count)
-                    {
-                        var left = deadline - DateTime.UtcNow;
-                        if (left <= TimeSpan.Zero || !Monitor.Wait(_items, left))
-                            break;
-                    }
-                    return new List<T>(_items);
-                }
-            }
-        }
 
         private class ForeignTurnToParameter : ITurnToParameter { }
         private class ForeignTurnToFeature : ITurnToFeature { }
@@ -69,14 +34,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
                 .GetParameter(ServoFocusParameterType.DistanceMeters)).DistanceMeters;
         }
 
-        /// <summary>The instrument drops the connection under a sensor that handed out its features.</summary>
-        private static void Disconnect(ISensor sensor)
-        {
-            var sensorProxy = (ISensorProxy)typeof(ProxySensor)
-                .GetField("_sensorProxy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sensor);
-            sensorProxy.disconnect();
-        }
-
         // J7 Servo
 
         [Fact]
@@ -85,7 +42,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var sensor = TestDriver.ConnectedSensor();
             var servo = sensor.GetInterface<ISsiServo>();
             var events = new Events<TurnToStateChangedEventArgs>();
-            servo.TurnToStateChanged += events.Handler;
+            servo.TurnToStateChanged += events.Add;
 
             Assert.Equal(new[] { TurnToParameterType.Angle, TurnToParameterType.HorizontalAngle, TurnToParameterType.VerticalAngle },
                 servo.ListSupportedTurnToParameterTypes());
@@ -138,7 +95,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         {
             var servo = TestDriver.ConnectedSensor().GetInterface<ISsiServo>();
             var events = new Events<TurnToStateChangedEventArgs>();
-            servo.TurnToStateChanged += events.Handler;
+            servo.TurnToStateChanged += events.Add;
 
             servo.CancelTurnTo();
 
@@ -185,7 +142,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         {
             var sensor = TestDriver.ConnectedSensor();
             var events = new Events<ServoFocusChangedEventArgs>();
-            sensor.GetInterface<ISsiServoFocusAdvanced>().ServoFocusChanged += events.Handler;
+            sensor.GetInterface<ISsiServoFocusAdvanced>().ServoFocusChanged += events.Add;
 
             sensor.GetInterface<ISsiServoFocus>().SetFocusDistance(7.25);
 
@@ -213,7 +170,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         {
             var focus = TestDriver.ConnectedSensor().GetInterface<ISsiServoFocusAdvanced>();
             var events = new Events<ServoFocusChangedEventArgs>();
-            focus.ServoFocusChanged += events.Handler;
+            focus.ServoFocusChanged += events.Add;
             Assert.Equal(new[] { ServoFocusParameterType.DistanceMeters, ServoFocusParameterType.FocusMode, ServoFocusParameterType.PositionStep },
                 focus.ListSupportedParameterTypes());
 
@@ -261,7 +218,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var sensor = TestDriver.ConnectedSensor();
             var joystick = sensor.GetInterface<ISsiJoystick>();
             var events = new Events<TurningStateChangedEventArgs>();
-            joystick.TurningStateChanged += events.Handler;
+            joystick.TurningStateChanged += events.Add;
             Assert.Equal(new[] { JoystickTurnType.JoystickTurnVariableDirection, JoystickTurnType.JoystickTurnPresetDirection },
                 joystick.ListSupportedTurnTypes());
 
@@ -340,7 +297,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var focusParameter = focus.CreateParameter(ServoFocusParameterType.DistanceMeters);
             var joystick = sensor.GetInterface<ISsiJoystick>();
             var turn = joystick.CreateTurn(JoystickTurnType.JoystickTurnVariableDirection);
-            Disconnect(sensor);
+            TestDriver.Disconnect(sensor);
 
             Assert.Throws<NotConnectedException>(() => servo.ListSupportedTurnToParameterTypes());
             Assert.Throws<NotConnectedException>(() => servo.ListSupportedTurnToFeatureTypes(TurnToParameterType.Angle));

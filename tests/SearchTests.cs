@@ -1,12 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Threading;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
-using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.TotalStation;
@@ -28,36 +24,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         [DllImport("BrimetoSsiNative")]
         private static extern void standin_addTarget(IntPtr sensor, double hz, double v, double distance);
 
-        /// <summary>Collects the events of one handler; Wait blocks until enough have come or a timeout.</summary>
-        private sealed class Events<T>
-        {
-            private readonly List<T> _items = new List<T>();
-
-            public void Handler(object sender, T e)
-            {
-                lock (_items)
-                {
-                    _items.Add(e);
-                    Monitor.PulseAll(_items);
-                }
-            }
-
-            public List<T> Wait(int count)
-            {
-                var deadline = DateTime.UtcNow.AddSeconds(5);
-                lock (_items)
-                {
-                    while (_items.Count < count)
-                    {
-                        var left = deadline - DateTime.UtcNow;
-                        if (left <= TimeSpan.Zero || !Monitor.Wait(_items, left))
-                            break;
-                    }
-                    return new List<T>(_items);
-                }
-            }
-        }
-
         private class ForeignSearchParameter : ISearchParameter { }
 
         private static void AssertAngles(ISensor sensor, double hz, double v)
@@ -76,13 +42,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Equal(distance, container.Observations.OfType<DistanceObservation>().Single().SlopeDistance, Tolerance);
         }
 
-        private static void Disconnect(ISensor sensor)
-        {
-            var sensorProxy = (ISensorProxy)typeof(ProxySensor)
-                .GetField("_sensorProxy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sensor);
-            sensorProxy.disconnect();
-        }
-
         /// <summary>Reads the parameter back from the instrument.</summary>
         private static T Reloaded<T>(T parameter)
         {
@@ -98,7 +57,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var sensor = TestDriver.ConnectedSensor();
             var search = sensor.GetInterface<ISsiSearch>();
             var states = new Events<SearchStateChangedEventArgs>();
-            search.SearchStateChanged += states.Handler;
+            search.SearchStateChanged += states.Add;
             standin_moveTarget(TestDriver.Native(sensor), 0.5, TargetV, 25.0);
 
             var window = (SearchParameterRelativeAngles)search.CreateParameter(SearchParameterType.RelativeAngles);
@@ -220,7 +179,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         {
             var search = TestDriver.ConnectedSensor().GetInterface<ISsiSearch>();
             var states = new Events<SearchStateChangedEventArgs>();
-            search.SearchStateChanged += states.Handler;
+            search.SearchStateChanged += states.Add;
 
             search.CancelSearch();
 
@@ -268,7 +227,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var multi = sensor.GetInterface<ISsiMultiTargetSearch>();
             var tracking = sensor.GetInterface<ISsiTracking>();
             var parameter = search.CreateParameter(SearchParameterType.View);
-            Disconnect(sensor);
+            TestDriver.Disconnect(sensor);
 
             Assert.Throws<NotConnectedException>(() => search.ListSupportedParameterTypes());
             Assert.Throws<NotConnectedException>(() => search.CreateParameter(SearchParameterType.View));
@@ -302,9 +261,9 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var states = new Events<SearchStateChangedEventArgs>();
             var progress = new Events<SearchProgressEventArgs>();
             var observations = new Events<SearchObservationsEventArgs>();
-            search.SearchStateChanged += states.Handler;
-            search.NewSearchProgress += progress.Handler;
-            search.NewSearchObservations += observations.Handler;
+            search.SearchStateChanged += states.Add;
+            search.NewSearchProgress += progress.Add;
+            search.NewSearchObservations += observations.Add;
 
             var window = (SearchParameterAbsoluteAngles)search.CreateParameter(SearchParameterType.AbsoluteAngles);
             window.HorizontalStartAngle = 0.0;
@@ -346,8 +305,8 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var tracking = sensor.GetInterface<ISsiTracking>();
             var states = new Events<TrackingStateChangedEventArgs>();
             var observations = new Events<TrackingObservationsEventArgs>();
-            tracking.TrackingStateChanged += states.Handler;
-            tracking.NewTrackingObservations += observations.Handler;
+            tracking.TrackingStateChanged += states.Add;
+            tracking.NewTrackingObservations += observations.Add;
             Assert.Equal(new[] { TrackingMode.Normal, TrackingMode.TenHz }, tracking.ListSupportedTrackingModes());
 
             tracking.StartTracking(TrackingMode.TenHz);
@@ -372,8 +331,8 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var tracking = sensor.GetInterface<ISsiTracking>();
             var states = new Events<TrackingStateChangedEventArgs>();
             var observations = new Events<TrackingObservationsEventArgs>();
-            tracking.TrackingStateChanged += states.Handler;
-            tracking.NewTrackingObservations += observations.Handler;
+            tracking.TrackingStateChanged += states.Add;
+            tracking.NewTrackingObservations += observations.Add;
 
             Assert.Throws<ArgumentException>(() => tracking.StartTracking(TrackingMode.TwentyHz));
             tracking.StartTracking();

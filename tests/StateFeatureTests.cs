@@ -1,13 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Threading;
 using Brimeto.Ssi.DriverCommon.Interfaces.ServiceInfo;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.InstrumentEdmRange;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServiceInfo;
-using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.InstrumentEdmRange;
@@ -46,23 +42,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         private static extern void standin_setSubscriptionActive(IntPtr sensor, int type, [MarshalAs(UnmanagedType.U1)] bool active);
 
         private const int ServiceRequired = 0, NextServiceDate = 1, Runtime = 2, LaserLowPower = 5, LaserHighPower = 6;
-
-        /// <summary>Collects the events of one kind; Wait blocks until the count is reached or the time is up.</summary>
-        private class Events<T>
-        {
-            private readonly List<T> _list = new List<T>();
-
-            public void Add(object sender, T e)
-            {
-                lock (_list) _list.Add(e);
-            }
-
-            public List<T> Wait(int count, int milliseconds = 5000)
-            {
-                SpinWait.SpinUntil(() => { lock (_list) return _list.Count >= count; }, milliseconds);
-                lock (_list) return _list.ToList();
-            }
-        }
 
         private static void AssertAngles(SphericalAngles expected, SphericalAngles actual)
         {
@@ -349,8 +328,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var ppm = sensor.GetInterface<ISsiPpmCorrectionParameter>();
             var serviceInfo = sensor.GetInterface<ISsiServiceInfo>();
             var subscriptions = sensor.GetInterface<ISsiSubscriptions>();
-            ((ISensorProxy)typeof(ProxySensor).GetField("_sensorProxy", BindingFlags.NonPublic | BindingFlags.Instance)
-                .GetValue(sensor)).disconnect();
+            TestDriver.Disconnect(sensor);
 
             Assert.Throws<NotConnectedException>(() => idleAngles.GetIdleAngles());
             Assert.Throws<NotConnectedException>(() => idleAngles.StartStreamingIdleAngles());

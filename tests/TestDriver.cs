@@ -34,11 +34,21 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         /// <summary>The native sensor under <paramref name="sensor"/>, for the stand-in's own calls (standin_...).</summary>
         public static IntPtr Native(ISensor sensor)
         {
-            var sensorProxy = (ISensorProxy)typeof(ProxySensor)
-                .GetField("_sensorProxy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sensor);
             var handle = (HandleRef)typeof(ISensorProxy)
-                .GetField("swigCPtr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sensorProxy);
+                .GetField("swigCPtr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(SensorProxy(sensor));
             return handle.Handle;
+        }
+
+        /// <summary>The instrument drops the connection under a sensor that handed out its features.</summary>
+        public static void Disconnect(ISensor sensor)
+        {
+            SensorProxy(sensor).disconnect();
+        }
+
+        private static ISensorProxy SensorProxy(ISensor sensor)
+        {
+            return (ISensorProxy)typeof(ProxySensor)
+                .GetField("_sensorProxy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sensor);
         }
     }
 }
