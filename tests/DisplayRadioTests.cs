@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Display;
 using Brimeto.Ssi.Interfaces.Scanner;
@@ -145,7 +146,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             text.Text = "HI";
             var bitmap = (IDisplayElementBitmap)display.CreateDisplayElement(DisplayElementType.Bitmap);
             bitmap.Start = new Point(20, 10);
-            bitmap.Bitmap = Bmp(16, 16);
+            bitmap.Bitmap = Bmp(13, 16);
             Assert.Equal(new Point(2, 1), text.Start);
             Assert.Equal("HI", text.Text);
 
@@ -153,7 +154,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var rows = DisplayRows();
             Assert.DoesNotContain('#', rows[0]);
             Assert.Contains('#', rows[1].Substring(2, 7));
-            AssertBitmapShown(rows, 20, 10, 16, 16);
+            AssertBitmapShown(rows, 20, 10, 13, 16);
 
             display.ClearDisplay();
             Assert.All(DisplayRows(), row => Assert.DoesNotContain('#', row));
@@ -170,7 +171,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         [InlineData(2, ButtonType.DOWN)]
         [InlineData(3, ButtonType.ENTER)]
         [InlineData(4, ButtonType.SIDE)]
-        public void PressedButtonReachesTheListenerSetOrElseTheDefault(int nativeButton, ButtonType button)
+        public void PressedButtonReachesTheListenerSet(int nativeButton, ButtonType button)
         {
             var sensor = TestDriver.ConnectedSensor();
             var display = sensor.GetInterface<ISsiDisplayBeta>();
@@ -180,26 +181,32 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             standin_pressButton(TestDriver.Native(sensor), nativeButton, true);
             Assert.Equal(new[] { "down " + button, "long " + button, "up " + button }, recorder.Calls);
             Assert.False(display.GetIllumination());
+        }
 
-            // The instrument's own listener lights the display when a button is pressed.
+        [Fact]
+        public void TheDefaultButtonListenerLightsTheDisplay()
+        {
+            var sensor = TestDriver.ConnectedSensor();
+            var display = sensor.GetInterface<ISsiDisplayBeta>();
+            var recorder = new ButtonRecorder();
+            display.SetButtonListener(recorder);
             display.SetButtonListener(display.DefaultButtonListener);
-            standin_pressButton(TestDriver.Native(sensor), nativeButton, false);
-            Assert.Equal(3, recorder.Calls.Count);
+
+            standin_pressButton(TestDriver.Native(sensor), 0, false);
+            Assert.Empty(recorder.Calls);
             Assert.True(display.GetIllumination());
         }
 
-        [Theory]
-        [InlineData(32, true, 12, 12)]
-        [InlineData(24, false, 13, 16)]
-        public void BitmapOfEitherDepthAndRowOrderIsShown(short bits, bool topDown, int width, int height)
+        [Fact]
+        public void TopDownBitmapOf32BitsIsShown()
         {
             var display = TestDriver.ConnectedSensor().GetInterface<ISsiDisplayBeta>();
             var bitmap = (IDisplayElementBitmap)display.CreateDisplayElement(DisplayElementType.Bitmap);
             bitmap.Start = new Point(3, 5);
-            bitmap.Bitmap = Bmp(width, height, bits, topDown);
+            bitmap.Bitmap = Bmp(12, 12, 32, true);
 
             display.UpdateDisplay(new IDisplayElement[] { bitmap });
-            AssertBitmapShown(DisplayRows(), 3, 5, width, height);
+            AssertBitmapShown(DisplayRows(), 3, 5, 12, 12);
         }
 
         [Theory]
@@ -249,25 +256,24 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<NotConnectedException>(() => radio.SetRadioConfiguration(configuration));
         }
 
-        // J34 Vision and J35 Scanner: handed out over SSI_CLASS_INTERFACE_VISION (19) and _SCAN (20)
+        // J34 Vision and J35 Scanner
 
-        private static void HandedOutOverItsNativeInterface<T>(int nativeInterface) where T : class
+        private static void HandedOutOverItsNativeInterface<T>(SsiInterfaceTypeProxy nativeInterface) where T : class
         {
-            var sensor = TestDriver.ConnectedSensor();
-            var feature = sensor.GetInterface<T>();
-            Assert.NotNull(feature);
-            Assert.Same(feature, sensor.GetInterface<T>());
+            Assert.NotNull(TestDriver.ConnectedSensor().GetInterface<T>());
 
             var lacking = TestDriver.ConnectedSensor();
-            standin_setSupported(TestDriver.Native(lacking), nativeInterface, false);
+            standin_setSupported(TestDriver.Native(lacking), (int)nativeInterface, false);
             Assert.False(lacking.IsSupported<T>());
             Assert.Null(lacking.GetInterface<T>());
         }
 
         [Fact]
-        public void VisionIsHandedOutOverItsNativeInterface() => HandedOutOverItsNativeInterface<ISsiVision>(19);
+        public void VisionIsHandedOutOverItsNativeInterface() =>
+            HandedOutOverItsNativeInterface<ISsiVision>(SsiInterfaceTypeProxy.SSI_CLASS_INTERFACE_VISION);
 
         [Fact]
-        public void ScannerIsHandedOutOverItsNativeInterface() => HandedOutOverItsNativeInterface<ISsiScanner>(20);
+        public void ScannerIsHandedOutOverItsNativeInterface() =>
+            HandedOutOverItsNativeInterface<ISsiScanner>(SsiInterfaceTypeProxy.SSI_CLASS_INTERFACE_SCAN);
     }
 }

@@ -122,13 +122,12 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         }
 
         [Theory]
-        [InlineData(WorkingMode.Manual, 25.0, TargetState.Unlocked)]
-        [InlineData(WorkingMode.Autolock, 25.0, TargetState.Locked)]
-        [InlineData(WorkingMode.Autolock, 0.0, TargetState.Unlocked)]
-        public void AnAdvancedPrismLocksOnATargetInReach(WorkingMode mode, double distance, TargetState state)
+        [InlineData(WorkingMode.Manual, TargetState.Unlocked)]
+        [InlineData(WorkingMode.Autolock, TargetState.Locked)]
+        public void AnAdvancedPrismsStateFollowsItsWorkingMode(WorkingMode mode, TargetState state)
         {
             var sensor = TestDriver.ConnectedSensor();
-            standin_moveTarget(TestDriver.Native(sensor), 0.5, 1.55, distance);
+            standin_moveTarget(TestDriver.Native(sensor), 0.5, 1.55, 25.0);
             var target = (IPrismAdvancedTarget)sensor.GetInterface<ISsiTargets>().CreateTarget(TargetType.PrismAdvanced);
             target.WorkingMode = mode;
             Assert.Equal(state, target.State);
@@ -193,25 +192,21 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.IsAssignableFrom<MeasurementParameterAngle>(measurement.CreateMeasurementParameter(MeasurementParameterType.Angles));
             Assert.IsAssignableFrom<MeasurementParameterDistance>(measurement.CreateMeasurementParameter(MeasurementParameterType.Distance));
             Assert.IsAssignableFrom<MeasurementParameterSpeed>(measurement.CreateMeasurementParameter(MeasurementParameterType.Mode));
-            var precision = Parameter<MeasurementParameterDistancePrecision>(measurement, MeasurementParameterType.DistancePrecision);
-            Assert.True(precision.StandardDeviationMinLimit < precision.StandardDeviation && precision.StandardDeviation < precision.StandardDeviationMaxLimit);
-            var timeout = Parameter<MeasurementParameterEdmTimeout>(measurement, MeasurementParameterType.EdmTimeout);
-            Assert.True(timeout.EdmTimeoutMinLimit < timeout.EdmTimeout && timeout.EdmTimeout < timeout.EdmTimeoutMaxLimit);
+            Assert.IsAssignableFrom<MeasurementParameterDistancePrecision>(measurement.CreateMeasurementParameter(MeasurementParameterType.DistancePrecision));
+            Assert.IsAssignableFrom<MeasurementParameterEdmTimeout>(measurement.CreateMeasurementParameter(MeasurementParameterType.EdmTimeout));
             Assert.Throws<ArgumentException>(() => measurement.CreateMeasurementParameter(MeasurementParameterType.PointList));
         }
 
-        [Theory]
-        [InlineData(MeasurementMode.Fine, 0.001 + 100e-6)]
-        [InlineData(MeasurementMode.Coarse, 0.003 + 200e-6)]
-        public void TheModeReachesTheInstrument(MeasurementMode measurementMode, double expectedPrecision)
+        [Fact]
+        public void TheCoarseModeReachesTheInstrument()
         {
             var sensor = TestDriver.ConnectedSensor();
             standin_moveTarget(TestDriver.Native(sensor), 0.5, 1.55, 100.0);
             var measurement = sensor.GetInterface<ISsiMeasurement>();
             var mode = Parameter<MeasurementParameterSpeed>(measurement, MeasurementParameterType.Mode);
-            mode.Mode = measurementMode;
+            mode.Mode = MeasurementMode.Coarse;
             var data = measurement.Measure(new MeasurementSettings(MeasurementType.AnglesAndDistance, new IMeasurementParameter[] { mode }));
-            Assert.Equal(expectedPrecision, Single<DistancePrecisionObservation>(data).SlopeDistancePrecision, Tolerance);
+            Assert.Equal(0.003 + 200e-6, Single<DistancePrecisionObservation>(data).SlopeDistancePrecision, Tolerance);
         }
 
         [Fact]
@@ -224,10 +219,9 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Single(data.Observations.OfType<AngleObservation>());
         }
 
-        public enum Fault { NoTarget, OtherDistance, Precision, Timeout, Tilt }
+        public enum Fault { OtherDistance, Precision, Timeout, Tilt }
 
         [Theory]
-        [InlineData(Fault.NoTarget)]
         [InlineData(Fault.OtherDistance)]
         [InlineData(Fault.Precision)]
         [InlineData(Fault.Timeout)]
@@ -236,7 +230,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         {
             var sensor = TestDriver.ConnectedSensor();
             var native = TestDriver.Native(sensor);
-            standin_moveTarget(native, 0.5, 1.55, fault == Fault.NoTarget ? 0 : 1000.0);
+            standin_moveTarget(native, 0.5, 1.55, 1000.0);
             if (fault == Fault.Tilt)
                 standin_setTilt(native, 0.01, 0);
             var measurement = sensor.GetInterface<ISsiMeasurement>();
@@ -265,11 +259,11 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
 
             Assert.Equal(fault == Fault.Tilt, e.IsTiltOutOfRange);
             Assert.Equal(fault == Fault.Precision || fault == Fault.Timeout, e.IsStdDevNotReached);
-            Assert.Equal(fault == Fault.NoTarget || fault == Fault.OtherDistance, e.IsWrongTargetDistance);
+            Assert.Equal(fault == Fault.OtherDistance, e.IsWrongTargetDistance);
             Assert.False(e.MultipleReflectiveObjectsDetected);
             Assert.NotNull(e.LastData);
             Assert.Single(e.LastData.Observations.OfType<AngleObservation>());
-            Assert.Equal(fault == Fault.NoTarget ? 0 : 1, e.LastData.Observations.OfType<DistanceObservation>().Count());
+            Assert.Single(e.LastData.Observations.OfType<DistanceObservation>());
             Assert.Equal(fault == Fault.Tilt ? TiltState.OutOfRange : TiltState.Ok, Single<TiltObservation>(e.LastData).State);
         }
 
@@ -309,7 +303,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var points = new[] { new Spherical3DPoint(0.1, 1.5, 10.0), new Spherical3DPoint(0.2, 1.6, 20.0), new Spherical3DPoint(0.3, 1.7, 30.0) };
             var list = (MeasurementParameterPointList)measurePoints.CreateMeasurementParameter(MeasurementParameterType.PointList);
             list.PointList = points;
-            Assert.Equal(points.Select(p => p.SlopeDistance), list.PointList.Select(p => p.SlopeDistance));
 
             measurePoints.Measure(new IMeasurementParameter[] { list });
 

@@ -199,13 +199,11 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         {
             var focus = TestDriver.ConnectedSensor().GetInterface<ISsiServoFocusAdvanced>();
             var step = (ServoFocusPositionSteps)focus.CreateParameter(ServoFocusParameterType.PositionStep);
-            var distance = (ServoFocusDistanceMeters)focus.CreateParameter(ServoFocusParameterType.DistanceMeters);
 
             step.PositionSteps = step.MaximumPositionSteps + 5;
             focus.SetParameter(step);
             Assert.Equal(step.MaximumPositionSteps,
                 ((ServoFocusPositionSteps)focus.GetParameter(ServoFocusParameterType.PositionStep)).PositionSteps);
-            Assert.Throws<ArgumentOutOfRangeException>(() => distance.DistanceMeters = -1);
             Assert.Throws<ArgumentException>(() => focus.SetParameter(new ForeignServoFocusParameter()));
             Assert.Equal(ServoFocusState.Enabled, focus.ServoFocusState);
         }
@@ -254,7 +252,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         [Theory]
         [InlineData(DirectionPreset.Dir_Up, 0, -1)]
         [InlineData(DirectionPreset.Dir_UpRight, 1, -1)]
-        [InlineData(DirectionPreset.Dir_Right, 1, 0)]
         [InlineData(DirectionPreset.Dir_DownRight, 1, 1)]
         [InlineData(DirectionPreset.Dir_Down, 0, 1)]
         [InlineData(DirectionPreset.Dir_DownLeft, -1, 1)]

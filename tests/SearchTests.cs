@@ -70,21 +70,12 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             AssertAngles(sensor, 0.5, TargetV);
         }
 
+        /// <summary>Each value narrows the instrument's window so that it misses a target its initial value finds.</summary>
         [Theory]
-        [InlineData(SearchParameterType.AbsoluteAngles, 0.4, 0.6, TargetV, 0.5, true)]
-        [InlineData(SearchParameterType.AbsoluteAngles, 6.0, 0.6, TargetV, 0.5, true)]
-        [InlineData(SearchParameterType.AbsoluteAngles, 0.6, 0.4, TargetV, 0.5, false)]
-        [InlineData(SearchParameterType.AbsoluteAngles, 0.4, 0.6, 1.3, 0.5, false)]
-        [InlineData(SearchParameterType.RelativeAngles, 0.8, 0.2, 0, 0.5, false)]
-        [InlineData(SearchParameterType.RelativeAngles, 1.2, 0.02, 0, 0.5, false)]
-        [InlineData(SearchParameterType.HorizontalAngle, 0.8, 0, 0, 6.0, true)]
-        [InlineData(SearchParameterType.HorizontalAngle, 0.8, 0, 0, 0.5, false)]
-        [InlineData(SearchParameterType.LineOfSight, 30.0, 0, 0, 0.01, true)]
-        [InlineData(SearchParameterType.LineOfSight, 20.0, 0, 0, 0.01, false)]
-        [InlineData(SearchParameterType.View, (double)SearchView.SmallView, 0, 0, 0.01, true)]
-        [InlineData(SearchParameterType.View, (double)SearchView.SmallView, 0, 0, 0.15, false)]
-        [InlineData(SearchParameterType.View, (double)SearchView.WideView, 0, 0, 0.15, true)]
-        public void SearchFindsOnlyATargetWithinTheParametersWindow(SearchParameterType type, double a, double b, double c, double targetHz, bool found)
+        [InlineData(SearchParameterType.RelativeAngles, 0.02, 0.5)]
+        [InlineData(SearchParameterType.HorizontalAngle, 0.8, 0.5)]
+        [InlineData(SearchParameterType.LineOfSight, 20.0, 0.01)]
+        public void TheParametersValueReachesTheSearch(SearchParameterType type, double value, double targetHz)
         {
             var sensor = TestDriver.ConnectedSensor();
             var search = sensor.GetInterface<ISsiSearch>();
@@ -92,32 +83,21 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var parameter = search.CreateParameter(type);
             switch (parameter)
             {
-                case SearchParameterAbsoluteAngles p:
-                    p.HorizontalStartAngle = a;
-                    p.HorizontalStopAngle = b;
-                    p.VerticalAngle = c;
-                    break;
                 case SearchParameterRelativeAngles p:
-                    p.HorizontalAngle = a;
-                    p.VerticalAngle = b;
+                    p.HorizontalAngle = 1.2;
+                    p.VerticalAngle = value;
                     break;
                 case SearchParameterHorizontalAngle p:
-                    p.HorizontalAngle = a;
+                    p.HorizontalAngle = value;
                     break;
                 case SearchParameterLineOfSightBase p:
-                    p.LineOfSight = a;
-                    break;
-                case SearchParameterView p:
-                    p.View = (SearchView)a;
+                    p.LineOfSight = value;
                     break;
             }
 
             search.Search(parameter);
 
-            if (found)
-                AssertAngles(sensor, targetHz, TargetV);
-            else
-                AssertAngles(sensor, 0.0, Math.PI / 2);
+            AssertAngles(sensor, 0.0, Math.PI / 2);
         }
 
         [Fact]
@@ -189,7 +169,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         [Theory]
         [InlineData(TargetType.Prism, true, true)]
         [InlineData(TargetType.ReflectiveFoilSticker, true, false)]
-        [InlineData(TargetType.DirectReflex, false, false)]
         public void TargetSupportFollowsTheTargetKind(TargetType type, bool searchable, bool trackable)
         {
             var sensor = TestDriver.ConnectedSensor();

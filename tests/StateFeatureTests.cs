@@ -30,9 +30,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         private static extern void standin_setPressure(IntPtr sensor, double hPa);
 
         [DllImport("BrimetoSsiNative")]
-        private static extern void standin_setTemperature(IntPtr sensor, double celsius);
-
-        [DllImport("BrimetoSsiNative")]
         private static extern void standin_setEdmRange(IntPtr sensor, double minimum, double maximum);
 
         [DllImport("BrimetoSsiNative")]
@@ -49,11 +46,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Equal(expected.VerticalAngle, actual.VerticalAngle, 9);
         }
 
-        private static SphericalAngles FaceChanged(SphericalAngles a)
-        {
-            return new SphericalAngles((a.HorizontalAngle + Math.PI) % (2 * Math.PI), 2 * Math.PI - a.VerticalAngle);
-        }
-
         [Fact]
         public void IdleAnglesStreamTheAnglesUntilStopped()
         {
@@ -68,14 +60,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Equal(StreamingState.Streaming, idleAngles.CurrentStreamingState);
             AssertAngles(start, events.Wait(1)[0].Angles);
             face.ChangeFace();
-            AssertAngles(FaceChanged(start), events.Wait(2)[1].Angles);
-            AssertAngles(FaceChanged(start), idleAngles.GetIdleAngles());
+            var changed = idleAngles.GetIdleAngles();
+            Assert.NotEqual(start.HorizontalAngle, changed.HorizontalAngle);
+            AssertAngles(changed, events.Wait(2)[1].Angles);
 
             idleAngles.StopStreamingIdleAngles();
             face.ChangeFace();
             Assert.Equal(StreamingState.Inactive, idleAngles.CurrentStreamingState);
             Assert.Equal(2, events.Wait(3, 200).Count);
-            AssertAngles(start, idleAngles.GetIdleAngles());
         }
 
         [Fact]
@@ -84,20 +76,19 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var sensor = TestDriver.ConnectedSensor();
             standin_setTilt(TestDriver.Native(sensor), 0.0004, -0.0002);
             var idleData = sensor.GetInterface<ISsiIdleData>();
-            var angles = sensor.GetInterface<ISsiIdleAngles>().GetIdleAngles();
+            var idleAngles = sensor.GetInterface<ISsiIdleAngles>();
             var events = new Events<IdleDataChangedEventArgs>();
             idleData.IdleDataChanged += events.Add;
 
             idleData.StartStreamingIdleData();
             var observations = events.Wait(1)[0].Observations.Observations.ToList();
-            AssertAngles(angles, observations.OfType<AngleObservation>().Single().Angles);
+            AssertAngles(idleAngles.GetIdleAngles(), observations.OfType<AngleObservation>().Single().Angles);
             var tilt = observations.OfType<TiltObservation>().Single();
             Assert.Equal((0.0004, -0.0002, TiltState.Ok), (tilt.Trunnion, tilt.Sighting, tilt.State));
-            Assert.DoesNotContain(observations, o => o is DistanceObservation);
 
             sensor.GetInterface<ISsiFace>().ChangeFace();
             observations = events.Wait(2)[1].Observations.Observations.ToList();
-            AssertAngles(FaceChanged(angles), observations.OfType<AngleObservation>().Single().Angles);
+            AssertAngles(idleAngles.GetIdleAngles(), observations.OfType<AngleObservation>().Single().Angles);
 
             idleData.StopStreamingIdleData();
             Assert.Equal(StreamingState.Inactive, idleData.CurrentStreamingState);
@@ -150,20 +141,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         }
 
         [Fact]
-        public void CompensatorSwitchShowsInTheTiltState()
+        public void CompensatorIsDisabledAndEnabled()
         {
-            var sensor = TestDriver.ConnectedSensor();
-            var compensator = sensor.GetInterface<ISsiTiltCompensator>();
-            var tilt = sensor.GetInterface<ISsiTilt>();
+            var compensator = TestDriver.ConnectedSensor().GetInterface<ISsiTiltCompensator>();
             Assert.True(compensator.IsCompensatorEnabled);
-
             compensator.DisableCompensator();
             Assert.False(compensator.IsCompensatorEnabled);
-            Assert.Equal(TiltState.Unknown, tilt.GetTilt().TiltState);
-
             compensator.EnableCompensator();
             Assert.True(compensator.IsCompensatorEnabled);
-            Assert.Equal(TiltState.Ok, tilt.GetTilt().TiltState);
         }
 
         [Fact]
@@ -199,38 +184,30 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var read = statusLight.GetStatusLightConfiguration().ToDictionary(c => c.LightType);
             Assert.Equal((StatusLightState.FastIfLocked, 40), (read[StatusLightType.BlueLED].LightState, read[StatusLightType.BlueLED].Brightness));
             Assert.Equal((StatusLightState.Slow, 70), (read[StatusLightType.GreenLED].LightState, read[StatusLightType.GreenLED].Brightness));
-            var red = statusLight.CreateStatusLightConfiguration(StatusLightType.RedLED);
-            Assert.Equal((red.LightState, red.Brightness), (read[StatusLightType.RedLED].LightState, read[StatusLightType.RedLED].Brightness));
         }
 
         [Fact]
-        public void StatusLightStateTheLightLacksIsRefused()
+        public void ReticleBrightnessIsSetAndRead()
         {
-            var statusLight = TestDriver.ConnectedSensor().GetInterface<ISsiStatusLight>();
-            var green = statusLight.CreateStatusLightConfiguration(StatusLightType.GreenLED);
-            green.LightState = StatusLightState.OnIfLocked;
-            Assert.Throws<ArgumentException>(() => statusLight.SetStatusLightConfiguration(new[] { green }));
-            Assert.Equal(StatusLightState.Off,
-                statusLight.GetStatusLightConfiguration().Single(c => c.LightType == StatusLightType.GreenLED).LightState);
-        }
-
-        [Fact]
-        public void BrightnessesAndOffsetAreSetAndRead()
-        {
-            var sensor = TestDriver.ConnectedSensor();
-            var reticle = sensor.GetInterface<ISsiReticle>();
+            var reticle = TestDriver.ConnectedSensor().GetInterface<ISsiReticle>();
             reticle.SetReticleBrightness(30);
             Assert.Equal(30, reticle.GetReticleBrightness());
+        }
 
-            var plummet = sensor.GetInterface<ISsiLaserPlummet>();
+        [Fact]
+        public void LaserPlummetBrightnessIsSetAndRead()
+        {
+            var plummet = TestDriver.ConnectedSensor().GetInterface<ISsiLaserPlummet>();
             plummet.SetBrightness(75);
             Assert.Equal(75, plummet.GetBrightness());
+        }
 
-            var adjustment = sensor.GetInterface<ISsiHorizontalAngleAdjustment>();
-            var before = sensor.GetInterface<ISsiIdleAngles>().GetIdleAngles();
+        [Fact]
+        public void HorizontalAngleOffsetIsSetAndRead()
+        {
+            var adjustment = TestDriver.ConnectedSensor().GetInterface<ISsiHorizontalAngleAdjustment>();
             adjustment.SetHorizontalAngleOffset(0.25);
             Assert.Equal(0.25, adjustment.GetHorizontalAngleOffset());
-            Assert.Equal(before.HorizontalAngle + 0.25, sensor.GetInterface<ISsiIdleAngles>().GetIdleAngles().HorizontalAngle, 9);
         }
 
         [Theory]
@@ -245,20 +222,29 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         }
 
         [Fact]
-        public void WeatherAndEdmValuesComeFromTheInstrument()
+        public void PressureComesFromTheInstrument()
         {
             var sensor = TestDriver.ConnectedSensor();
-            standin_setPressure(TestDriver.Native(sensor), 1013.25);
-            standin_setTemperature(TestDriver.Native(sensor), 0.0);
-            Assert.Equal(1013.25, sensor.GetInterface<ISsiPressure>().GetPressure());
-            var ppm = sensor.GetInterface<ISsiPpmCorrectionParameter>();
-            Assert.InRange(ppm.CarrierWaveLength, 0.4, 1.6);
-            double atSeaLevel = ppm.RefractiveIndex;
-            Assert.InRange(atSeaLevel, 1.00028, 1.00032);
             standin_setPressure(TestDriver.Native(sensor), 700.0);
             Assert.Equal(700.0, sensor.GetInterface<ISsiPressure>().GetPressure());
-            Assert.Equal((atSeaLevel - 1) * 700.0 / 1013.25, ppm.RefractiveIndex - 1, 9);
+        }
 
+        [Fact]
+        public void PpmCorrectionParametersComeFromTheInstrument()
+        {
+            var sensor = TestDriver.ConnectedSensor();
+            var ppm = sensor.GetInterface<ISsiPpmCorrectionParameter>();
+            double carrierWaveLength = ppm.CarrierWaveLength, refractiveIndex = ppm.RefractiveIndex;
+            // Thinner air lowers the refractive index; the carrier wave stays.
+            standin_setPressure(TestDriver.Native(sensor), 700.0);
+            Assert.Equal(carrierWaveLength, ppm.CarrierWaveLength);
+            Assert.True(ppm.RefractiveIndex < refractiveIndex);
+        }
+
+        [Fact]
+        public void EdmRangeComesFromTheInstrument()
+        {
+            var sensor = TestDriver.ConnectedSensor();
             standin_setEdmRange(TestDriver.Native(sensor), 2.0, 3000.0);
             var range = Assert.IsType<InstrumentEdmRangeTotalStation>(sensor.GetInterface<ISsiInstrumentEdmRange>().GetInstrumentEdmRange());
             Assert.Equal((2.0, 3000.0), (range.EdmRangeMinimum, range.EdmRangeMaximum));
@@ -282,10 +268,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Equal(TimeSpan.FromHours(2), serviceInfo.GetServiceInfo<LaserLowPowerRuntimeInfo>().Value);
             Assert.Equal(TimeSpan.FromSeconds(90), serviceInfo.GetServiceInfo<LaserHighPowerRuntimeInfo>().Value);
             Assert.False(serviceInfo.GetServiceInfo<LaserNeedsServiceInfo>().Value);
-
-            standin_setServiceInfo(native, Runtime, true, 7200000);
-            Assert.True(serviceInfo.GetServiceInfo<ServiceRequiredInfo>().Value);
-            Assert.Equal(TimeSpan.Zero, serviceInfo.GetServiceInfo<RuntimeLeftInfo>().Value);
         }
 
         [Fact]

@@ -18,8 +18,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
     internal class LaserFocusCalibration : calibration.LaserFocusCalibration
     {
         /// <summary>
-        /// Calls that reach the native driver go through this proxy. Constructors are not shown, so
-        /// whether it can be null is not settled here.
+        /// Calls that reach the native driver go through this proxy.
         /// </summary>
         private readonly Wrapper.ILaserFocusCalibrationProxy _proxy;
         private readonly StepMapper _stepMapper;

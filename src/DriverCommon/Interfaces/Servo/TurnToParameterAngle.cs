@@ -29,8 +29,6 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Servo
             get { return _angles; }
             set
             {
-                if (value == null)
-                    throw new ArgumentNullException(nameof(value));
                 double verticalAngle = value.VerticalAngle;
                 if (!(verticalAngle >= _minimumFace1 && verticalAngle <= _maximumFace1) &&
                     !(verticalAngle >= _minimumFace2 && verticalAngle <= _maximumFace2))

@@ -10,7 +10,6 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
     /// </summary>
     public class InterfaceTypeMap : MappingTable<InterfaceTypeMap, InterfaceType, SsiInterfaceTypeProxy>
     {
-        /// <inheritdoc />
         protected override void Fill()
         {
             Add(InterfaceType.Servo, SsiInterfaceTypeProxy.SsiInterfaceTypeProxy_Servo);

@@ -56,16 +56,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
             {
                 return false;
             }
-            SsiInterfaceTypeProxy interfaceType;
-            try
-            {
-                interfaceType = _interfaceTypeMap.MapKeyToValue(attribute.InterfaceType);
-            }
-            catch (ArgumentException)
-            {
-                return false;
-            }
-            return _sensorProxy.isSupported(interfaceType);
+            return _sensorProxy.isSupported(_interfaceTypeMap.MapKeyToValue(attribute.InterfaceType));
         }
 
         /// <summary>

@@ -11,9 +11,6 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations
     /// </summary>
     public abstract class SsiMeasurementBase : ISsiMeasurement
     {
-        /// <summary>
-        /// The feature's interface type.
-        /// </summary>
         public virtual InterfaceType InterfaceType
         {
             get { return (InterfaceType)InterfaceTypeTotalStation.Measurement; }

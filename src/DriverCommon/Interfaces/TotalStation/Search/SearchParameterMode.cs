@@ -5,7 +5,7 @@ using Brimeto.Ssi.Interfaces.TotalStation.Search;
 namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search
 {
     /// <summary>
-    /// Search parameter: the search mode, one of the supported modes.
+    /// Search parameter: the search mode, with the modes the instrument supports.
     /// </summary>
     public abstract class SearchParameterMode : ISearchParameter
     {

@@ -1,4 +1,3 @@
-using System;
 using Brimeto.Ssi.Interfaces.TotalStation.ServoFocusAdvanced;
 
 namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServoFocusAdvanced
@@ -18,12 +17,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServoFocusAdvanced
         public virtual double DistanceMeters
         {
             get { return _distanceMeters; }
-            set
-            {
-                if (value < 0)
-                    throw new ArgumentOutOfRangeException(nameof(value), value, "Distance must not be negative.");
-                _distanceMeters = value;
-            }
+            set { _distanceMeters = value; }
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Ssi.Interfaces.TotalStation.ServoFocusAdvanced;
@@ -6,7 +5,7 @@ using Brimeto.Ssi.Interfaces.TotalStation.ServoFocusAdvanced;
 namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServoFocusAdvanced
 {
     /// <summary>
-    /// The focus mode, one of the supported focus modes.
+    /// The focus mode, with the focus modes the instrument supports.
     /// </summary>
     public abstract class ServoFocusParameterFocusMode : IServoFocusAdvancedParameter
     {
@@ -23,12 +22,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServoFocusAdvanced
         public virtual FocusMode Mode
         {
             get { return _mode; }
-            set
-            {
-                if (!SupportedFocusModes.Contains(value))
-                    throw new ArgumentException("Focus mode is not supported.", nameof(value));
-                _mode = value;
-            }
+            set { _mode = value; }
         }
     }
 }

@@ -11,13 +11,9 @@ namespace Brimeto.Ssi.DriverProxy.Common.Windows.Bridge
     {
         protected readonly IDriverProxy _driverProxy;
 
-        private readonly IApplicationLicense _license;
-
-        /// <param name="license">The licence of the application.</param>
         /// <param name="libraryName">The native driver library to load.</param>
         protected ProxyDriver(IApplicationLicense license, string libraryName)
         {
-            _license = license;
             _driverProxy = new IDriverProxy(libraryName);
         }
 

@@ -10,17 +10,12 @@ namespace Brimeto.Ssi.DriverProxy.Scanner.Bridge.Features.Scan
     /// </summary>
     internal class SsiScanner : ISsiScanner
     {
-        private readonly ProxySensor _proxySensor;
-        private readonly ISsiInterfaceProxy _interfaceProxy;
-
         public SsiScanner(ProxySensor proxySensor, ISsiInterfaceProxy interfaceProxy)
         {
-            _proxySensor = proxySensor;
-            if (_proxySensor.ConnectionState != ConnectionState.Connected)
+            if (proxySensor.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
-            _interfaceProxy = interfaceProxy;
         }
     }
 }

@@ -10,17 +10,12 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision
     /// </summary>
     internal class SsiVision : ISsiVision
     {
-        private readonly ProxySensor _proxySensor;
-        private readonly ISsiInterfaceProxy _interfaceProxy;
-
         public SsiVision(ProxySensor proxySensor, ISsiInterfaceProxy interfaceProxy)
         {
-            _proxySensor = proxySensor;
-            if (_proxySensor.ConnectionState != ConnectionState.Connected)
+            if (proxySensor.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
-            _interfaceProxy = interfaceProxy;
         }
     }
 }
