@@ -10,8 +10,6 @@
 #include <stdio.h>
 #include "ssi.h"
 
-#define IFACE_CORRECTION_VALUES 32   /* SSI_CLASS_INTERFACE_CORRECTION_VALUES */
-
 /* CalibrationTypeProxy */
 enum { CAL_AUTOLOCK = 1, CAL_AUTOLOCK_PARAMS, CAL_AUTOLOCK_RESET, CAL_BAF, CAL_CAMERA, CAL_CAMERA_RESET,
        CAL_LASER, CAL_LASER_FOCUS, CAL_COLLIMATION, CAL_TRUNNION, CAL_COLLIMATION_TRUNNION, CAL_COMPENSATOR,
@@ -86,7 +84,7 @@ static const char *prop_name(char *buf, const char *what, int i)
 
 static Obj *errors_of(Instrument *inst)
 {
-    return inst_iface(inst, IFACE_CORRECTION_VALUES);
+    return inst_iface(inst, IF_CORRECTION_VALUES);
 }
 
 static bool held(Instrument *inst, int cv)
@@ -244,7 +242,7 @@ static void run(Obj *c, Obj *params)
             if (cal_type(c) == CAL_SELF_TEST && !report(c, step, path)) return;
         }
         obj_set(step, "done", 1);
-        listeners_emit(c, "calibrationStepChanged", 0, step);
+        listeners_emit(c, "CalibrationStepChanged", 0, step);
     }
     if (warned && (k->params & BIT(PAR_IGNORE_WARNING)) && !has_parameter(params, PAR_IGNORE_WARNING, NULL)) {
         common_raise(EX_APPLICATION, "Calibration warning: the error found exceeds its limit; nothing was stored");
@@ -260,6 +258,7 @@ static void run(Obj *c, Obj *params)
 
 EXPORT void *ISsiCalibrationProxy_listSupportedCalibrationTypes(void *self)
 {
+    (void)self;
     int types[CAL_COUNT];
     for (int i = 0; i < CAL_COUNT; i++) types[i] = i + 1;
     return vec_of_ints(types, CAL_COUNT);
@@ -337,15 +336,7 @@ EXPORT void ICalibrationContainerProxy_runCalibrationBlocking(void *self, void *
     run(self, parameters);
 }
 
-EXPORT void ICalibrationContainerProxy_addCalibrationStepChangedListener(void *self, void *listener)
-{
-    listeners_add(self, "calibrationStepChanged", listener);
-}
-
-EXPORT void ICalibrationContainerProxy_removeCalibrationStepChangedListener(void *self, void *listener)
-{
-    listeners_remove(self, "calibrationStepChanged", listener);
-}
+LISTENERS(ICalibrationContainerProxy, CalibrationStepChanged)
 
 /* ---- steps, results, requirements, parameters ---- */
 
@@ -386,44 +377,44 @@ GETTER(ITiltOffsetProxy_getTrunnion, "trunnion")
 GETTER(ITiltOffsetProxy_getSighting, "sighting")
 
 /* A result holds its error itself. */
-EXPORT void *ICalibrationResultCollimationErrorProxy_getCollimationError(void *self) { return self; }
-EXPORT void *ICalibrationResultTrunnionAxisErrorProxy_getTrunnionAxisError(void *self) { return self; }
-EXPORT void *ICalibrationResultGHPLCollimationErrorProxy_getGHPLCollimationError(void *self) { return self; }
+SAME(ICalibrationResultCollimationErrorProxy_getCollimationError)
+SAME(ICalibrationResultTrunnionAxisErrorProxy_getTrunnionAxisError)
+SAME(ICalibrationResultGHPLCollimationErrorProxy_getGHPLCollimationError)
 
 /* Casts from a base proxy return the object they are given. */
-#define CAST(name) EXPORT void *name(void *iObj) { return iObj; }
-CAST(IAutoFocusCalibrationProxy_getAutoFocusCalibration)
-CAST(IAutolockAutomaticCalibrationProxy_getAutolockAutomaticCalibration)
-CAST(IAutolockCalibrationProxy_getAutolockCalibration)
-CAST(IAutolockCalibrationResetProxy_getAutolockCalibrationReset)
-CAST(ICameraCalibrationAutomaticProxy_getCameraCalibrationAutomatic)
-CAST(ICameraCalibrationResetProxy_getCameraCalibrationReset)
-CAST(ILaserCalibrationProxy_getLaserCalibration)
-CAST(ILaserFocusCalibrationProxy_getLaserFocusCalibration)
-CAST(ICollimationErrorCalibrationProxy_getCollimationErrorCalibration)
-CAST(ITrunnionAxisErrorCalibrationProxy_getTrunnionAxisErrorCalibration)
-CAST(ICollimationAndTrunnionAxisErrorCalibrationProxy_getCollimationAndTrunnionAxisErrorCalibration)
-CAST(ITiltCompensatorCalibrationProxy_getTiltCompensatorCalibration)
-CAST(IGreenHighPowerLaserCalibrationProxy_getGreenHighPowerLaserCalibration)
-CAST(IFieldCalibrationAutomaticProxy_getFieldCalibrationAutomatic)
-CAST(ISystemCalibrationReportProxy_getSystemCalibrationReport)
-CAST(ICalibrationRequirementSlopeDistanceProxy_getCalibrationRequirementSlopeDistance)
-CAST(ICalibrationRequirementVerticalAngleProxy_getCalibrationRequirementVerticalAngle)
-CAST(ICalibrationResultCollimationErrorProxy_getCalibrationResultCollimationError)
-CAST(ICalibrationResultTrunnionAxisErrorProxy_getCalibrationResultTrunnionAxisError)
-CAST(ICalibrationResultGHPLCollimationErrorProxy_getCalibrationResultGHPLCollimationError)
-CAST(ICalibrationParameterReportFilePathProxy_getCalibrationParameterReportFilePath)
-CAST(ICollimationErrorProxy_getICollimationError)
-CAST(IOpticalCollimationErrorProxy_getOpticalCollimationError)
-CAST(ITrackerCollimationErrorProxy_getTrackerCollimationError)
-CAST(IGreenHighPowerLaserCollimationErrorProxy_getGreenHighPowerLaserCollimationError)
-CAST(ITrunnionAxisErrorProxy_getTrunnionAxisError)
-CAST(ITiltOffsetProxy_getTiltOffset)
+SAME(IAutoFocusCalibrationProxy_getAutoFocusCalibration)
+SAME(IAutolockAutomaticCalibrationProxy_getAutolockAutomaticCalibration)
+SAME(IAutolockCalibrationProxy_getAutolockCalibration)
+SAME(IAutolockCalibrationResetProxy_getAutolockCalibrationReset)
+SAME(ICameraCalibrationAutomaticProxy_getCameraCalibrationAutomatic)
+SAME(ICameraCalibrationResetProxy_getCameraCalibrationReset)
+SAME(ILaserCalibrationProxy_getLaserCalibration)
+SAME(ILaserFocusCalibrationProxy_getLaserFocusCalibration)
+SAME(ICollimationErrorCalibrationProxy_getCollimationErrorCalibration)
+SAME(ITrunnionAxisErrorCalibrationProxy_getTrunnionAxisErrorCalibration)
+SAME(ICollimationAndTrunnionAxisErrorCalibrationProxy_getCollimationAndTrunnionAxisErrorCalibration)
+SAME(ITiltCompensatorCalibrationProxy_getTiltCompensatorCalibration)
+SAME(IGreenHighPowerLaserCalibrationProxy_getGreenHighPowerLaserCalibration)
+SAME(IFieldCalibrationAutomaticProxy_getFieldCalibrationAutomatic)
+SAME(ISystemCalibrationReportProxy_getSystemCalibrationReport)
+SAME(ICalibrationRequirementSlopeDistanceProxy_getCalibrationRequirementSlopeDistance)
+SAME(ICalibrationRequirementVerticalAngleProxy_getCalibrationRequirementVerticalAngle)
+SAME(ICalibrationResultCollimationErrorProxy_getCalibrationResultCollimationError)
+SAME(ICalibrationResultTrunnionAxisErrorProxy_getCalibrationResultTrunnionAxisError)
+SAME(ICalibrationResultGHPLCollimationErrorProxy_getCalibrationResultGHPLCollimationError)
+SAME(ICalibrationParameterReportFilePathProxy_getCalibrationParameterReportFilePath)
+SAME(ICollimationErrorProxy_getICollimationError)
+SAME(IOpticalCollimationErrorProxy_getOpticalCollimationError)
+SAME(ITrackerCollimationErrorProxy_getTrackerCollimationError)
+SAME(IGreenHighPowerLaserCollimationErrorProxy_getGreenHighPowerLaserCollimationError)
+SAME(ITrunnionAxisErrorProxy_getTrunnionAxisError)
+SAME(ITiltOffsetProxy_getTiltOffset)
 
 /* ---- ISsiCorrectionValuesProxy ---- */
 
 EXPORT bool ISsiCorrectionValuesProxy_isSupported(void *self, int type)
 {
+    (void)self;
     return type >= 1 && type <= CV_COUNT;
 }
 

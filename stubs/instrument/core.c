@@ -120,8 +120,6 @@ void obj_setobj(Obj *o, const char *name, Obj *value)
     drop(old);
 }
 
-bool obj_has(Obj *o, const char *name) { return o && prop(o, name, false) != NULL; }
-
 void obj_settext(Obj *o, const char *text)
 {
     free(o->text);
@@ -193,6 +191,14 @@ Obj *vec_of_ints(const int *values, int n)
     return v;
 }
 
+bool contains(const int *values, int n, int value)
+{
+    for (int i = 0; i < n; i++)
+        if (values[i] == value)
+            return true;
+    return false;
+}
+
 /* ---- listeners ---- */
 
 void listeners_add(Obj *feature, const char *list, Obj *listener)
@@ -219,7 +225,7 @@ void listeners_remove(Obj *feature, const char *list, Obj *listener)
 }
 
 /* Calls each listener of the list that its owner has not freed; a listener may leave during the call. */
-static void emit(Obj *feature, const char *list, int cb, void *event, bool number)
+void listeners_emit(Obj *feature, const char *list, int cb, Obj *event)
 {
     Obj *l = obj_getobj(feature, list);
     if (!l)
@@ -227,18 +233,19 @@ static void emit(Obj *feature, const char *list, int cb, void *event, bool numbe
     Obj *snapshot = obj_copy(l);
     for (int i = 0; i < snapshot->count; i++) {
         Obj *listener = snapshot->items[i];
-        if (listener->released || !listener->cb[cb])
-            continue;
-        if (number)
-            ((CallbackInt)listener->cb[cb])(listener, unbox(event));
-        else
+        if (!listener->released && listener->cb[cb])
             ((Callback2)listener->cb[cb])(listener, event);
     }
     obj_free(snapshot);
 }
 
-void listeners_emit(Obj *feature, const char *list, int cb, Obj *event) { emit(feature, list, cb, event, false); }
-void listeners_emit_int(Obj *feature, const char *list, int cb, int value) { emit(feature, list, cb, box(value), true); }
+void listeners_emit_value(Obj *feature, const char *list, const char *prop, double value)
+{
+    Obj *event = obj_new(KIND_EVENT, feature->inst);
+    obj_set(event, prop, value);
+    listeners_emit(feature, list, 0, event);
+    obj_free(event);
+}
 
 /* ---- exceptions raised into the managed side ---- */
 
@@ -248,7 +255,7 @@ typedef void (*ExInvalidMeasurement)(bool tiltOutOfRange, bool stdDevNotReached,
                                      bool multipleReflectiveObjects);
 typedef struct { ExMessage application, invalidOperation, nullReference; ExArgument argument, argumentOutOfRange; } Raisers;
 
-static Raisers ts_raisers, common_raisers, vision_raisers;
+static Raisers ts_raisers, common_raisers;
 static ExInvalidMeasurement ts_invalid_measurement;
 
 #define REGISTER_RAISERS(r, a, b, c, d, e) \
@@ -266,9 +273,10 @@ EXPORT void SWIGRegisterExceptionCallbacks_BrimetoSsiCommon(ExMessage a, ExMessa
     REGISTER_RAISERS(common_raisers, a, b, c, d, e)
 }
 
+/* No export of the vision module raises, so its callbacks are not kept. */
 EXPORT void SWIGRegisterExceptionCallbacks_BrimetoSsiVision(ExMessage a, ExMessage b, ExMessage c, ExArgument d, ExArgument e)
 {
-    REGISTER_RAISERS(vision_raisers, a, b, c, d, e)
+    (void)a; (void)b; (void)c; (void)d; (void)e;
 }
 
 static void raise_with(Raisers *r, int kind, const char *message)
@@ -286,7 +294,6 @@ static void raise_with(Raisers *r, int kind, const char *message)
 
 void ts_raise(int kind, const char *message) { raise_with(&ts_raisers, kind, message); }
 void common_raise(int kind, const char *message) { raise_with(&common_raisers, kind, message); }
-void vision_raise(int kind, const char *message) { raise_with(&vision_raisers, kind, message); }
 
 void ts_raise_invalid_measurement(bool tiltOutOfRange, bool stdDevNotReached, bool wrongTargetDistance, bool multipleReflectiveObjects)
 {
@@ -356,13 +363,10 @@ Obj *angles_new(double hz, double v)
     return o;
 }
 
-Obj *point3d_new(double hz, double v, double distance)
+double wrap_angle(double angle)
 {
-    Obj *o = obj_new(KIND_POINT3D, NULL);
-    obj_set(o, "hz", hz);
-    obj_set(o, "v", v);
-    obj_set(o, "distance", distance);
-    return o;
+    angle = fmod(angle, 2 * M_PI);
+    return angle < 0 ? angle + 2 * M_PI : angle;
 }
 
 #define GETTER(T, name, prop) EXPORT double T##_##name(Obj *o) { return obj_get(o, prop, 0); }
@@ -373,7 +377,13 @@ Obj *point3d_new(double hz, double v, double distance)
 EXPORT Obj *new_SphericalAnglesProxy(double hz, double v) { return angles_new(hz, v); }
 GETTER(SphericalAnglesProxy, getHorizontalAngle, "hz")
 GETTER(SphericalAnglesProxy, getVerticalAngle, "v")
-EXPORT Obj *new_Spherical3DPointProxy(double hz, double v, double d) { return point3d_new(hz, v, d); }
+EXPORT Obj *new_Spherical3DPointProxy(double hz, double v, double distance)
+{
+    Obj *o = angles_new(hz, v);
+    o->kind = KIND_POINT3D;
+    obj_set(o, "distance", distance);
+    return o;
+}
 GETTER(Spherical3DPointProxy, getHorizontalAngle, "hz")
 GETTER(Spherical3DPointProxy, getVerticalAngle, "v")
 GETTER(Spherical3DPointProxy, getSlopeDistance, "distance")
@@ -401,9 +411,6 @@ EXPORT Obj *new_RectangleProxy__SWIG_0(void) { return new_RectangleProxy__SWIG_1
 INT_FIELD(RectangleProxy, X) INT_FIELD(RectangleProxy, Y) INT_FIELD(RectangleProxy, Width) INT_FIELD(RectangleProxy, Height)
 
 /* ---- observations ---- */
-
-enum { OT_ANGLE, OT_ANGLE_PRECISION, OT_ANGLE_ACCURACY, OT_DISTANCE, OT_DISTANCE_PRECISION, OT_DISTANCE_ACCURACY,
-       OT_TILT, OT_TIME, OT_FIELD_CALIBRATION_STATUS };
 
 static Obj *observation(Obj *container, int type)
 {
@@ -462,7 +469,7 @@ EXPORT int64_t ITimeObservationProxy_getTickCount(Obj *o) { return (int64_t)obj_
 EXPORT int IFieldCalibrationStatusObservationProxy_getFieldCalibrationStatus(Obj *o) { return (int)obj_get(o, "status", 0); }
 
 /* Events and updates that carry observations */
-static Obj *event_of(Obj *container)
+Obj *observations_event(Obj *container)
 {
     Obj *e = obj_new(KIND_EVENT, NULL);
     obj_setobj(e, PROP_CONTAINER, container);
@@ -471,13 +478,13 @@ static Obj *event_of(Obj *container)
 
 EXPORT Obj *DataUpdateProxy_getObservationContainer(Obj *e) { return obj_getobj(e, PROP_CONTAINER); }
 EXPORT Obj *IdleDataChangedEventProxy_getObservationContainer(Obj *e) { return obj_getobj(e, PROP_CONTAINER); }
-EXPORT Obj *new_SearchObservationsEventProxy(Obj *container) { return event_of(container); }
+EXPORT Obj *new_SearchObservationsEventProxy(Obj *container) { return observations_event(container); }
 EXPORT Obj *SearchObservationsEventProxy_getObservation(Obj *e) { return obj_getobj(e, PROP_CONTAINER); }
 
-EXPORT Obj *new_TrackingObservationsEventProxy__SWIG_1(Obj *container) { return event_of(container); }
+EXPORT Obj *new_TrackingObservationsEventProxy__SWIG_1(Obj *container) { return observations_event(container); }
 EXPORT Obj *new_TrackingObservationsEventProxy__SWIG_0(Obj *container, Obj *exception)
 {
-    Obj *e = event_of(container);
+    Obj *e = observations_event(container);
     obj_setobj(e, "exception", exception);
     return e;
 }
@@ -516,10 +523,8 @@ FLAG(InvalidTrackingObservationsExceptionProxy, isTargetLostOnMeasurement, "targ
 FLAG(InvalidTrackingObservationsExceptionProxy, multipleReflectiveObjectsDetected, "multipleReflectiveObjects")
 
 /* Tracking and multi-target observations reach their listeners through these lists. */
-EXPORT void ISsiTrackingProxy_addTrackingObservationsListener(Obj *f, Obj *l) { listeners_add(f, "TrackingObservations", l); }
-EXPORT void ISsiTrackingProxy_removeTrackingObservationsListener(Obj *f, Obj *l) { listeners_remove(f, "TrackingObservations", l); }
-EXPORT void ISsiMultiTargetSearchProxy_addSearchObservationsListener(Obj *f, Obj *l) { listeners_add(f, "SearchObservations", l); }
-EXPORT void ISsiMultiTargetSearchProxy_removeSearchObservationsListener(Obj *f, Obj *l) { listeners_remove(f, "SearchObservations", l); }
+LISTENERS(ISsiTrackingProxy, TrackingObservations)
+LISTENERS(ISsiMultiTargetSearchProxy, SearchObservations)
 
 /* ---- listeners of the wrapper: construction, director callbacks, and the base methods (no-ops) ---- */
 
@@ -547,7 +552,7 @@ LISTENER(ITrackingStateChangedListenerProxy, trackingStateChanged)
 LISTENER(ITurnToStateChangedListenerProxy, turnToStateChanged)
 LISTENER(ITurningStateChangedListenerProxy, onTurningStateChanged)
 
-/* The button listener has three callbacks, each taking a ButtonTypeProxy value (listeners_emit_int). */
+/* The button listener has three callbacks, each taking a ButtonTypeProxy value (CallbackInt). */
 EXPORT Obj *new_IButtonListenerProxy(void) { return obj_new(KIND_LISTENER, NULL); }
 EXPORT void delete_IButtonListenerProxy(Obj *l) { obj_free(l); }
 EXPORT void IButtonListenerProxy_director_connect(Obj *l, void *down, void *longPressed, void *up)
@@ -570,17 +575,19 @@ static bool in_range(Obj *v, int index, int count, void (*raise)(int, const char
     return false;
 }
 
-#define VEC_BASE(raise, T, item_t, get) \
-    EXPORT Obj *new_##T(void) { return obj_new(KIND_VECTOR, NULL); } \
-    EXPORT void delete_##T(Obj *v) { obj_free(v); } \
+#define VEC_NEW(T) EXPORT Obj *new_##T(void) { return obj_new(KIND_VECTOR, NULL); }
+#define VEC_ADD(T) EXPORT void T##_Add(Obj *v, Obj *item) { vec_add(v, item); }
+#define VEC_DELETE(T) EXPORT void delete_##T(Obj *v) { obj_free(v); }
+/* Vectors that the managed side reads */
+#define VEC_READ(raise, T, item_t, get) VEC_DELETE(T) \
     EXPORT unsigned T##_size(Obj *v) { return (unsigned)v->count; } \
     EXPORT item_t T##_getitem(Obj *v, int i) { return in_range(v, i, 1, raise) ? get(v->items[i]) : 0; }
 #define AS_OBJ(p) ((Obj *)(p))
-/* Vectors of enum values, read by the managed side */
-#define VEC_INTS(raise, T) VEC_BASE(raise, T, int, unbox)
-/* Vectors of objects that the managed side fills or reads */
-#define VEC_OBJS(raise, T) VEC_BASE(raise, T, Obj *, AS_OBJ) \
-    EXPORT void T##_Add(Obj *v, Obj *item) { vec_add(v, item); }
+/* Vectors of enum values and of objects that the managed side may also make */
+#define VEC_INTS(raise, T) VEC_NEW(T) VEC_READ(raise, T, int, unbox)
+#define VEC_OBJS(raise, T) VEC_NEW(T) VEC_READ(raise, T, Obj *, AS_OBJ)
+/* Vectors of objects that the managed side fills and hands over */
+#define VEC_FILL(T) VEC_NEW(T) VEC_ADD(T) VEC_DELETE(T)
 
 static bool same_item(Obj *a, Obj *b)
 {
@@ -672,17 +679,17 @@ VEC_INTS(ts_raise, TargetStateVector) VEC_INTS(ts_raise, TargetTypeVector) VEC_I
 VEC_INTS(ts_raise, TrackLightStateVector) VEC_INTS(ts_raise, TrackingModeVector)
 VEC_INTS(ts_raise, TurnToFeatureTypeVector) VEC_INTS(ts_raise, TurnToParameterTypeVector)
 VEC_INTS(ts_raise, WorkingModeVector)
-VEC_INTS(common_raise, CalibrationParameterTypeVector) VEC_INTS(common_raise, CalibrationRequirementTypeVector)
-VEC_INTS(common_raise, CalibrationTypeVector)
-VEC_OBJS(ts_raise, IObservationVector) VEC_OBJS(ts_raise, MeasurementParameterVector)
-VEC_OBJS(ts_raise, SearchParameterVector) VEC_OBJS(ts_raise, StatusLightConfigurationVector)
-VEC_OBJS(ts_raise, TurnToFeatureVector)
-VEC_OBJS(common_raise, ICalibrationParameterVector) VEC_OBJS(common_raise, ICalibrationStepVector)
-VEC_OBJS(common_raise, ICalibrationResultVector)
+VEC_READ(common_raise, CalibrationParameterTypeVector, int, unbox)
+VEC_READ(common_raise, CalibrationRequirementTypeVector, int, unbox)
+VEC_READ(common_raise, CalibrationTypeVector, int, unbox)
+VEC_OBJS(ts_raise, IObservationVector) VEC_OBJS(ts_raise, StatusLightConfigurationVector)
+VEC_ADD(StatusLightConfigurationVector)
+VEC_FILL(MeasurementParameterVector) VEC_FILL(SearchParameterVector) VEC_FILL(TurnToFeatureVector)
+VEC_FILL(ICalibrationParameterVector)
+VEC_READ(common_raise, ICalibrationStepVector, Obj *, AS_OBJ) VEC_READ(common_raise, ICalibrationResultVector, Obj *, AS_OBJ)
 
 /* ---- casts: an upcast or a static cast of an interface returns the object it is given ---- */
 
-#define SAME(fn) EXPORT void *fn(void *p) { return p; }
 #define SAME_UPCAST(T) SAME(T##_SWIGUpcast)
 SAME_UPCAST(IAngleAccuracyObservationProxy) SAME_UPCAST(IAngleObservationProxy)
 SAME_UPCAST(IAnglePrecisionObservationProxy) SAME_UPCAST(IAutoFocusCalibrationProxy)

@@ -7,8 +7,6 @@
 #include <stdio.h>
 #include "ssi.h"
 
-#define SSI_CLASS_INTERFACE_DISPLAY 21
-
 /* Radio: supported modes (RadioModeProxy), their limits, and the configuration set at start */
 enum { RM_Single, RM_Base };
 static const int RADIO_MODES[] = { RM_Single, RM_Base };
@@ -45,22 +43,7 @@ static const int FONT[64] = {
     055255, 055222, 071247, 032223, 044211, 062226, 025000, 000007,  /* XYZ[\]^_ */
 };
 
-/* Value types of core.c */
-Obj *new_PointProxy__SWIG_1(int x, int y);
-int PointProxy_X_get(Obj *self);
-int PointProxy_Y_get(Obj *self);
-Obj *new_RectangleProxy__SWIG_1(int x, int y, int width, int height);
-
 typedef struct { unsigned char *array; unsigned size; } ArrayAndSizeBundle;
-
-static bool in_list(const int *list, int n, int value)
-{
-    for (int i = 0; i < n; i++)
-        if (list[i] == value) return true;
-    return false;
-}
-
-#define COUNT(a) ((int)(sizeof(a) / sizeof((a)[0])))
 
 /* ---- Radio configuration ---- */
 
@@ -115,14 +98,14 @@ EXPORT void *ISsiRadioConfigurationTSProxy_listSupportedRadioModes(void *self)
 EXPORT bool ISsiRadioConfigurationTSProxy_isSupported(void *self, int mode)
 {
     (void)self;
-    return in_list(RADIO_MODES, COUNT(RADIO_MODES), mode);
+    return contains(RADIO_MODES, COUNT(RADIO_MODES), mode);
 }
 
 /* A new configuration of a mode starts from the instrument's values when it is in that mode. */
 EXPORT void *ISsiRadioConfigurationTSProxy_createRadioConfiguration(void *self, int mode)
 {
     Obj *r = self;
-    if (!in_list(RADIO_MODES, COUNT(RADIO_MODES), mode)) {
+    if (!contains(RADIO_MODES, COUNT(RADIO_MODES), mode)) {
         ts_raise(EX_ARGUMENT, "Unsupported radio mode");
         return NULL;
     }
@@ -375,7 +358,7 @@ EXPORT void ISsiDisplayBetaProxy_clearDisplay(void *self) { show(self, NULL); }
 EXPORT void *ISsiDisplayBetaProxy_createDisplayElement(void *self, int type)
 {
     Obj *d = self;
-    if (!in_list(ELEMENT_TYPES, COUNT(ELEMENT_TYPES), type)) return NULL;
+    if (!contains(ELEMENT_TYPES, COUNT(ELEMENT_TYPES), type)) return NULL;
     Obj *e = obj_new(KIND_DISPLAY_ELEMENT, d->inst);
     obj_set(e, "type", type);
     return e;
@@ -396,13 +379,13 @@ EXPORT void *ISsiDisplayBetaProxy_listSupportedButtonTypes(void *self)
 EXPORT bool ISsiDisplayBetaProxy_isSupported__SWIG_0(void *self, int type)
 {
     (void)self;
-    return in_list(ELEMENT_TYPES, COUNT(ELEMENT_TYPES), type);
+    return contains(ELEMENT_TYPES, COUNT(ELEMENT_TYPES), type);
 }
 
 EXPORT bool ISsiDisplayBetaProxy_isSupported__SWIG_1(void *self, int type)
 {
     (void)self;
-    return in_list(BUTTON_TYPES, COUNT(BUTTON_TYPES), type);
+    return contains(BUTTON_TYPES, COUNT(BUTTON_TYPES), type);
 }
 
 EXPORT bool ISsiDisplayBetaProxy_getIllumination(void *self)
@@ -447,7 +430,7 @@ static void call_button(Obj *listener, int cb, int type)
 /* A button pressed on the instrument (tests and the example): down, long pressed if held, up. */
 EXPORT void standin_pressButton(void *sensorOrIface, int type, bool longPress)
 {
-    Obj *d = inst_iface(((Obj *)sensorOrIface)->inst, SSI_CLASS_INTERFACE_DISPLAY);
+    Obj *d = inst_iface(((Obj *)sensorOrIface)->inst, IF_DISPLAY);
     Obj *l = obj_getobj(d, "listener");
     if (!l) l = ISsiDisplayBetaProxy_getDefaultButtonListener(d);
     call_button(l, 0, type);

@@ -7,8 +7,7 @@
  */
 #include "ssi.h"
 
-/* Native interface types (SSI_CLASS_INTERFACE_) and the wrapper's enums */
-enum { IF_SEARCH_AND_MEASURE = 22 };
+/* The wrapper's enums */
 enum { TT_PRISM = 0, TT_COUNT = 23 };
 enum { MT_ANGLES, MT_ANGLES_AND_DISTANCE };
 enum { MPT_ANGLES, MPT_DISTANCE, MPT_DISTANCE_PRECISION, MPT_MODE, MPT_EDM_TIMEOUT, MPT_POINT_LIST };
@@ -19,7 +18,6 @@ enum { TS_UNLOCKED, TS_LOCKED };
 enum { TAPT_KNOB_SPEED, TAPT_LOST_TARGET_FOLLOW_TIME };
 enum { TILT_OUT_OF_RANGE = 1, TILT_NEEDS_CALIBRATION = 3, TILT_NEEDS_CHECK = 4 };
 enum { FCS_OK, FCS_ANGLE_SENSOR_ERROR, FCS_NEEDS_CALIBRATION, FCS_NEEDS_CHECK };
-enum { OT_ANGLE_ACCURACY = 2, OT_DISTANCE_PRECISION = 4, OT_DISTANCE_ACCURACY = 5, OT_FIELD_CALIBRATION_STATUS = 8 };
 /* Kinds of this file's objects */
 enum { KIND_TARGET = 1500, KIND_MEASUREMENT_PARAMETER, KIND_SETTINGS, KIND_AIMING_PARAMETER };
 
@@ -74,15 +72,7 @@ static const int DISTANCE_PARAMETERS[] = { MPT_ANGLES, MPT_DISTANCE, MPT_DISTANC
 static const int POINT_PARAMETERS[] = { MPT_POINT_LIST };
 static const int MEASUREMENT_MODES[] = { MM_FINE, MM_COARSE };
 static const int AIMING_PARAMETERS[] = { TAPT_KNOB_SPEED, TAPT_LOST_TARGET_FOLLOW_TIME };
-#define COUNT(a) ((int)(sizeof(a) / sizeof((a)[0])))
 #define VEC(a) vec_of_ints(a, COUNT(a))
-
-static bool contains(const int *values, int n, int value)
-{
-    for (int i = 0; i < n; i++)
-        if (values[i] == value) return true;
-    return false;
-}
 
 static int type_of(void *o) { return (int)obj_get(o, "type", 0); }
 
@@ -101,7 +91,6 @@ static int type_of(void *o) { return (int)obj_get(o, "type", 0); }
     EXPORT void *T##_##name(void *self) { (void)self; return VEC(values); }
 #define SUPPORTED(T, name, values) \
     EXPORT bool T##_##name(void *self, int value) { (void)self; return contains(values, COUNT(values), value); }
-#define SAME(fn) EXPORT void *fn(void *p) { return p; }
 
 /* ---- Targets ---- */
 
@@ -237,8 +226,7 @@ EXPORT void ISsiTargetsProxy_setTarget(void *self, void *target)
     obj_free(e);
 }
 
-EXPORT void ISsiTargetsProxy_addTargetChangedListener(void *self, void *l) { listeners_add(self, "TargetChanged", l); }
-EXPORT void ISsiTargetsProxy_removeTargetChangedListener(void *self, void *l) { listeners_remove(self, "TargetChanged", l); }
+LISTENERS(ISsiTargetsProxy, TargetChanged)
 
 /* The id of the target that the instrument sees */
 EXPORT int ISsiTargetIdScanningProxy_scanTargetId(void *self)
@@ -331,10 +319,7 @@ EXPORT void *new_MeasurementSettingsProxy(int measurementType, void *parameters)
 static void set_state(Obj *self, int state)
 {
     obj_set(self, "state", state);
-    Obj *e = obj_new(KIND_EVENT, NULL);
-    obj_set(e, "state", state);
-    listeners_emit(self, "MeasurementStateChanged", 0, e);
-    obj_free(e);
+    listeners_emit_value(self, "MeasurementStateChanged", "state", state);
 }
 
 static Obj *find_parameter(Obj *parameters, int type)
@@ -419,15 +404,7 @@ EXPORT void *ISsiMeasurementProxy_createMeasurementParameter(void *self, int par
 GET_INT(ISsiMeasurementProxy, getMeasurementState, "state", MS_NOT_MEASURING)
 GET_INT(MeasurementStateChangedEventProxy, getMeasurementState, "state", MS_NOT_MEASURING)
 
-EXPORT void ISsiMeasurementProxy_addMeasurementStateChangedListener(void *self, void *l)
-{
-    listeners_add(self, "MeasurementStateChanged", l);
-}
-
-EXPORT void ISsiMeasurementProxy_removeMeasurementStateChangedListener(void *self, void *l)
-{
-    listeners_remove(self, "MeasurementStateChanged", l);
-}
+LISTENERS(ISsiMeasurementProxy, MeasurementStateChanged)
 
 /* What a measurement found wrong */
 typedef struct { bool tilt, stdDev, distance; } Faults;
@@ -438,14 +415,10 @@ static Obj *measure_with(Obj *self, int type, Obj *parameters, Faults *f)
 {
     Instrument *inst = self->inst;
     Obj *angles = find_parameter(parameters, MPT_ANGLES);
-    if (angles) {
-        inst->hz = obj_get(angles, "hz", inst->hz);
-        inst->v = obj_get(angles, "v", inst->v);
-    }
-    if (self->kind == KIND_INTERFACE + IF_SEARCH_AND_MEASURE && inst->targetDistance > 0) {
-        inst->hz = inst->targetHz;
-        inst->v = inst->targetV;
-    }
+    if (self->kind == KIND_INTERFACE + IF_SEARCH_AND_MEASURE && inst->targetDistance > 0)
+        instrument_turn(inst, inst->targetHz, inst->targetV);
+    else if (angles)
+        instrument_turn(inst, obj_get(angles, "hz", inst->hz), obj_get(angles, "v", inst->v));
     f->tilt = inst->compensatorEnabled && inst->tiltState == TILT_OUT_OF_RANGE;
     if (type == MT_ANGLES)
         return observations(inst, 0, 0);
@@ -521,23 +494,12 @@ EXPORT void *ISsiMeasurePointsProxy_createMeasurementParameter(void *self, int p
 
 EXPORT void *new_DataUpdateProxy(void *container)
 {
-    Obj *e = obj_new(KIND_EVENT, NULL);
-    obj_setobj(e, PROP_CONTAINER, container);
-    return e;
+    return observations_event(container);
 }
 
-EXPORT void ISsiMeasurePointsProxy_addDataListener(void *self, void *l) { listeners_add(self, "Data", l); }
-EXPORT void ISsiMeasurePointsProxy_removeDataListener(void *self, void *l) { listeners_remove(self, "Data", l); }
+LISTENERS(ISsiMeasurePointsProxy, Data)
 
-EXPORT void ISsiMeasurePointsProxy_addMeasurementStateChangedListener(void *self, void *l)
-{
-    listeners_add(self, "MeasurementStateChanged", l);
-}
-
-EXPORT void ISsiMeasurePointsProxy_removeMeasurementStateChangedListener(void *self, void *l)
-{
-    listeners_remove(self, "MeasurementStateChanged", l);
-}
+LISTENERS(ISsiMeasurePointsProxy, MeasurementStateChanged)
 
 /* Turns to each point of the list in turn and reports its observations, at the point's distance. */
 EXPORT void ISsiMeasurePointsProxy_measure(void *self, void *parameters)
@@ -549,8 +511,7 @@ EXPORT void ISsiMeasurePointsProxy_measure(void *self, void *parameters)
     for (int i = 0; points && i < points->count; i++) {
         Obj *point = points->items[i];
         double d = obj_get(point, "distance", 0);
-        inst->hz = obj_get(point, "hz", inst->hz);
-        inst->v = obj_get(point, "v", inst->v);
+        instrument_turn(inst, obj_get(point, "hz", inst->hz), obj_get(point, "v", inst->v));
         Obj *data = observations(inst, d, edm_precision(MODE_INITIAL, d));
         Obj *e = new_DataUpdateProxy(data);
         obj_free(data);

@@ -5,12 +5,6 @@
  */
 #include "ssi.h"
 
-/* Native interface types (SSI_CLASS_INTERFACE_ values) */
-enum { IF_SERVO_FOCUS_ADVANCED = 16 };
-
-/* Streams of the instrument's state report a change (state.c) */
-void state_changed(Instrument *inst);
-
 /* Wrapper enum values */
 enum { TTPT_ANGLE, TTPT_HORIZONTAL, TTPT_VERTICAL, TTPT_COUNT };
 enum { TTFT_SPEED, TTFT_DUAL_SPEED, TTFT_SERVO_FOCUS, TTFT_COUNT };
@@ -52,32 +46,6 @@ static const int presetDirection[8][2] = {
     EXPORT void *fn(void *self) { return self && ((Obj *)self)->kind == (k) ? self : NULL; }
 #define KIND(fn) \
     EXPORT int fn(void *self) { return ((Obj *)self)->kind; }
-#define LISTENERS(add, remove, list) \
-    EXPORT void add(void *self, void *listener) { listeners_add(self, list, listener); } \
-    EXPORT void remove(void *self, void *listener) { listeners_remove(self, list, listener); }
-
-static double wrap(double angle)
-{
-    angle = fmod(angle, 2 * M_PI);
-    return angle < 0 ? angle + 2 * M_PI : angle;
-}
-
-/* Moves the instrument; the face follows the vertical angle. */
-static void move_to(Instrument *inst, double hz, double v)
-{
-    inst->hz = wrap(hz);
-    inst->v = wrap(v);
-    inst->face = inst->v < M_PI ? 0 : 1;
-    state_changed(inst);
-}
-
-static void emit_state(Obj *feature, const char *list, int state)
-{
-    Obj *event = obj_new(KIND_EVENT, feature->inst);
-    obj_set(event, "state", state);
-    listeners_emit(feature, list, 0, event);
-    obj_free(event);
-}
 
 static bool in_range(int value, int count)
 {
@@ -116,10 +84,7 @@ static void focus_set_distance(Instrument *inst, double distance)
     if (focus_distance(inst) == distance)
         return;
     obj_set(focus, "distance", distance);
-    Obj *event = obj_new(KIND_EVENT, inst);
-    obj_set(event, "distance", distance);
-    listeners_emit(focus, "ServoFocusChanged", 0, event);
-    obj_free(event);
+    listeners_emit_value(focus, "ServoFocusChanged", "distance", distance);
 }
 
 EXPORT void ISsiServoFocusProxy_SetFocusDistance(void *self, double slopeDistance)
@@ -131,20 +96,20 @@ GETTER(ServoFocusChangedEventProxy_getFocusDistance, double, "distance", 0)
 
 /* ---- Advanced servo focus ---- */
 
-LISTENERS(ISsiServoFocusAdvancedProxy_addServoFocusChangedListener,
-          ISsiServoFocusAdvancedProxy_removeServoFocusChangedListener, "ServoFocusChanged")
-LISTENERS(ISsiServoFocusAdvancedProxy_addServoFocusStateChangedListener,
-          ISsiServoFocusAdvancedProxy_removeServoFocusStateChangedListener, "ServoFocusStateChanged")
+LISTENERS(ISsiServoFocusAdvancedProxy, ServoFocusChanged)
+LISTENERS(ISsiServoFocusAdvancedProxy, ServoFocusStateChanged)
 GETTER(ISsiServoFocusAdvancedProxy_getServoFocusState, int, "state", SFS_ENABLED)
 
 EXPORT void *ISsiServoFocusAdvancedProxy_listSupportedParameterTypes(void *self)
 {
+    (void)self;
     static const int types[] = { SFPT_DISTANCE, SFPT_FOCUS_MODE, SFPT_POSITION_STEP };
     return vec_of_ints(types, SFPT_COUNT);
 }
 
 EXPORT bool ISsiServoFocusAdvancedProxy_isParameterSupported(void *self, int type)
 {
+    (void)self;
     return in_range(type, SFPT_COUNT);
 }
 
@@ -181,7 +146,7 @@ EXPORT void ISsiServoFocusAdvancedProxy_setParameter(void *self, void *parameter
         return;
     }
     obj_set(focus, "state", SFS_SET);
-    emit_state(focus, "ServoFocusStateChanged", SFS_SET);
+    listeners_emit_value(focus, "ServoFocusStateChanged", "state", SFS_SET);
     if (p->kind == SFPT_DISTANCE)
         focus_set_distance(focus->inst, obj_get(p, "distance", 0));
     else if (p->kind == SFPT_POSITION_STEP)
@@ -189,7 +154,7 @@ EXPORT void ISsiServoFocusAdvancedProxy_setParameter(void *self, void *parameter
     else
         obj_set(focus, "mode", obj_get(p, "mode", FOCUS_INITIAL_MODE));
     obj_set(focus, "state", SFS_ENABLED);
-    emit_state(focus, "ServoFocusStateChanged", SFS_ENABLED);
+    listeners_emit_value(focus, "ServoFocusStateChanged", "state", SFS_ENABLED);
 }
 
 KIND(IServoFocusAdvancedParameterProxy_getServoFocusParameterType)
@@ -205,11 +170,13 @@ SETTER(IServoFocusAdvancedParameterFocusModeProxy_setMode, int, "mode")
 
 EXPORT bool IServoFocusAdvancedParameterFocusModeProxy_isSupported(void *self, int mode)
 {
+    (void)self;
     return mode >= FM_AUTOMATIC && mode <= FM_SLOW_MANUAL;
 }
 
 EXPORT void *IServoFocusAdvancedParameterFocusModeProxy_listSupportedFocusModes(void *self)
 {
+    (void)self;
     static const int modes[] = { 1, 2, 3, 4 };
     return vec_of_ints(modes, 4);
 }
@@ -219,35 +186,39 @@ SETTER(IServoFocusAdvancedParameterPositionStepProxy_setPositionStep, int, "step
 
 EXPORT int IServoFocusAdvancedParameterPositionStepProxy_getMinimumPositionStep(void *self)
 {
+    (void)self;
     return FOCUS_MIN_STEP;
 }
 
 EXPORT int IServoFocusAdvancedParameterPositionStepProxy_getMaximumPositionStep(void *self)
 {
+    (void)self;
     return FOCUS_MAX_STEP;
 }
 
 /* ---- Servo: turn-to ---- */
 
-LISTENERS(ISsiServoProxy_addTurnToStateChangedListener,
-          ISsiServoProxy_removeTurnToStateChangedListener, "TurnToStateChanged")
+LISTENERS(ISsiServoProxy, TurnToStateChanged)
 GETTER(ISsiServoProxy_getTurnToState, int, "state", TTS_NOT_TURNING)
 GETTER(TurnToStateChangedEventProxy_getTurnToState, int, "state", TTS_NOT_TURNING)
 
 EXPORT void *ISsiServoProxy_listSupportedTurnToParameterTypes(void *self)
 {
+    (void)self;
     static const int types[] = { TTPT_ANGLE, TTPT_HORIZONTAL, TTPT_VERTICAL };
     return vec_of_ints(types, TTPT_COUNT);
 }
 
 EXPORT bool ISsiServoProxy_isTurnToParameterSupported(void *self, int type)
 {
+    (void)self;
     return in_range(type, TTPT_COUNT);
 }
 
 /* Both speeds at once only make sense when both angles are turned to. */
 EXPORT void *ISsiServoProxy_listSupportedTurnToFeatureTypes(void *self, int parameterType)
 {
+    (void)self;
     if (!in_range(parameterType, TTPT_COUNT))
         return vec_of_ints(NULL, 0);
     if (parameterType == TTPT_ANGLE)
@@ -257,6 +228,7 @@ EXPORT void *ISsiServoProxy_listSupportedTurnToFeatureTypes(void *self, int para
 
 EXPORT bool ISsiServoProxy_isTurnToFeatureSupported(void *self, int parameterType, int featureType)
 {
+    (void)self;
     return in_range(parameterType, TTPT_COUNT) && in_range(featureType, TTFT_COUNT)
         && (parameterType == TTPT_ANGLE || featureType != TTFT_DUAL_SPEED);
 }
@@ -303,17 +275,17 @@ static void turn_to(Obj *servo, Obj *parameter, Obj *features)
             return;
         }
     obj_set(servo, "state", TTS_TURNING);
-    emit_state(servo, "TurnToStateChanged", TTS_TURNING);
+    listeners_emit_value(servo, "TurnToStateChanged", "state", TTS_TURNING);
     double hz = parameter->kind == TTPT_VERTICAL ? inst->hz : obj_get(parameter, "hz", inst->hz);
     double v = parameter->kind == TTPT_HORIZONTAL ? inst->v : obj_get(parameter, "v", inst->v);
-    move_to(inst, hz, v);
+    instrument_turn(inst, hz, v);
     for (int i = 0; features && i < features->count; i++) {
         Obj *feature = features->items[i];
         if (feature->kind == TTFT_SERVO_FOCUS)
             focus_set_distance(inst, obj_get(feature, "distance", focus_distance(inst)));
     }
     obj_set(servo, "state", TTS_NOT_TURNING);
-    emit_state(servo, "TurnToStateChanged", TTS_NOT_TURNING);
+    listeners_emit_value(servo, "TurnToStateChanged", "state", TTS_NOT_TURNING);
 }
 
 EXPORT void ISsiServoProxy_turnTo__SWIG_0(void *self, void *parameter)
@@ -334,7 +306,7 @@ EXPORT void ISsiServoProxy_turnTo__SWIG_1(void *self, void *settings)
 EXPORT void ISsiServoProxy_cancelTurnTo(void *self)
 {
     obj_set(self, "state", TTS_NOT_TURNING);
-    emit_state(self, "TurnToStateChanged", TTS_NOT_TURNING);
+    listeners_emit_value(self, "TurnToStateChanged", "state", TTS_NOT_TURNING);
 }
 
 /* The settings keep the parameter and a copy of the feature list. */
@@ -357,9 +329,6 @@ CAST(ITurnToParameterProxy_getTurnToParameterVerticalAngle, TTPT_VERTICAL)
 KIND(ITurnToParameterAngleProxy_getTurnToParameterType)
 KIND(ITurnToParameterHorizontalAngleProxy_getTurnToParameterType)
 KIND(ITurnToParameterVerticalAngleProxy_getTurnToParameterType)
-
-double SphericalAnglesProxy_getHorizontalAngle(Obj *angles);
-double SphericalAnglesProxy_getVerticalAngle(Obj *angles);
 
 EXPORT void *ITurnToParameterAngleProxy_getAngles(void *self)
 {
@@ -386,10 +355,10 @@ CAST(ITurnToFeatureProxy_getTurnToFeatureSpeed, TTFT_SPEED)
 CAST(ITurnToFeatureProxy_getTurnToFeatureDualSpeed, TTFT_DUAL_SPEED)
 CAST(ITurnToFeatureProxy_getTurnToFeatureServoFocus, TTFT_SERVO_FOCUS)
 
-EXPORT double ITurnToFeatureSpeedProxy_getMaximumSpeed(void *self) { return TURN_MAX_SPEED; }
+EXPORT double ITurnToFeatureSpeedProxy_getMaximumSpeed(void *self) { (void)self; return TURN_MAX_SPEED; }
 GETTER(ITurnToFeatureSpeedProxy_getSpeed, double, "speed", TURN_MAX_SPEED)
 SETTER(ITurnToFeatureSpeedProxy_setSpeed, double, "speed")
-EXPORT double ITurnToFeatureDualSpeedProxy_getMaximumSpeed(void *self) { return TURN_MAX_SPEED; }
+EXPORT double ITurnToFeatureDualSpeedProxy_getMaximumSpeed(void *self) { (void)self; return TURN_MAX_SPEED; }
 GETTER(ITurnToFeatureDualSpeedProxy_getHorizontalAngleSpeed, double, "hzSpeed", TURN_MAX_SPEED)
 SETTER(ITurnToFeatureDualSpeedProxy_setHorizontalAngleSpeed, double, "hzSpeed")
 GETTER(ITurnToFeatureDualSpeedProxy_getVerticalAngleSpeed, double, "vSpeed", TURN_MAX_SPEED)
@@ -399,19 +368,20 @@ SETTER(ITurnToFeatureServoFocusProxy_setSlopeDistance, double, "distance")
 
 /* ---- Joystick ---- */
 
-LISTENERS(ISsiJoystickProxy_addTurningStateChangedListener,
-          ISsiJoystickProxy_removeTurningStateChangedListener, "TurningStateChanged")
+LISTENERS(ISsiJoystickProxy, TurningStateChanged)
 GETTER(ISsiJoystickProxy_getTurningState, int, "state", TS_NOT_TURNING)
 GETTER(TurningStateChangedEventProxy_getTurningState, int, "state", TS_NOT_TURNING)
 
 EXPORT void *ISsiJoystickProxy_listSupportedTurnTypes(void *self)
 {
+    (void)self;
     static const int types[] = { JTT_VARIABLE, JTT_PRESET };
     return vec_of_ints(types, JTT_COUNT);
 }
 
 EXPORT bool ISsiJoystickProxy_isTurnTypeSupported(void *self, int type)
 {
+    (void)self;
     return in_range(type, JTT_COUNT);
 }
 
@@ -432,7 +402,7 @@ EXPORT void *ISsiJoystickProxy_createTurn(void *self, int type)
 static void set_turning(Obj *joystick, int state)
 {
     obj_set(joystick, "state", state);
-    emit_state(joystick, "TurningStateChanged", state);
+    listeners_emit_value(joystick, "TurningStateChanged", "state", state);
 }
 
 /* The instrument turns for JOYSTICK_TURN_SECONDS at the turn's speeds, then keeps turning
@@ -456,7 +426,7 @@ EXPORT void ISsiJoystickProxy_startJoystick(void *self, void *turn)
     }
     set_turning(joystick, TS_STARTING);
     Instrument *inst = joystick->inst;
-    move_to(inst, inst->hz + hzSpeed * JOYSTICK_TURN_SECONDS, inst->v + vSpeed * JOYSTICK_TURN_SECONDS);
+    instrument_turn(inst, inst->hz + hzSpeed * JOYSTICK_TURN_SECONDS, inst->v + vSpeed * JOYSTICK_TURN_SECONDS);
     set_turning(joystick, TS_TURNING);
 }
 
@@ -476,9 +446,9 @@ GETTER(IJoystickTurnPresetDirectionProxy_getDirectionPreset, int, "preset", JOYS
 SETTER(IJoystickTurnPresetDirectionProxy_setDirectionPreset, int, "preset")
 GETTER(IJoystickTurnPresetDirectionProxy_getSpeed, double, "speed", JOYSTICK_INITIAL_SPEED)
 SETTER(IJoystickTurnPresetDirectionProxy_setSpeed, double, "speed")
-EXPORT double IJoystickTurnPresetDirectionProxy_getMaximumSpeed(void *self) { return JOYSTICK_MAX_SPEED; }
+EXPORT double IJoystickTurnPresetDirectionProxy_getMaximumSpeed(void *self) { (void)self; return JOYSTICK_MAX_SPEED; }
 GETTER(IJoystickTurnVariableDirectionProxy_getHorizontalSpeed, double, "hzSpeed", JOYSTICK_INITIAL_SPEED)
 SETTER(IJoystickTurnVariableDirectionProxy_setHorizontalSpeed, double, "hzSpeed")
 GETTER(IJoystickTurnVariableDirectionProxy_getVerticalSpeed, double, "vSpeed", JOYSTICK_INITIAL_SPEED)
 SETTER(IJoystickTurnVariableDirectionProxy_setVerticalSpeed, double, "vSpeed")
-EXPORT double IJoystickTurnVariableDirectionProxy_getMaximumSpeed(void *self) { return JOYSTICK_MAX_SPEED; }
+EXPORT double IJoystickTurnVariableDirectionProxy_getMaximumSpeed(void *self) { (void)self; return JOYSTICK_MAX_SPEED; }

@@ -6,15 +6,7 @@
  */
 #include "ssi.h"
 
-/* Exports of the other stand-in files */
-int ITargetProxy_getTargetType(void *target);
-void *new_SearchObservationsEventProxy(void *observation);
-void *new_TrackingObservationsEventProxy__SWIG_0(void *container, void *exception);
-void *new_InvalidTrackingObservationsExceptionProxy__SWIG_0(bool tiltOutOfRange, bool wrongTargetDistance,
-    bool targetLostOnMeasurement, bool multipleReflectiveObjects, const char *message, int errorCode);
-
-/* Native interface types (SSI_CLASS_INTERFACE_) and the wrapper's enums */
-enum { IF_REMOTE_SEARCH = 6, IF_REMOTE_MULTI_SEARCH = 7, IF_TRACK = 9 };
+/* The wrapper's enums */
 enum { SPT_ABSOLUTE_ANGLES, SPT_RELATIVE_ANGLES, SPT_HORIZONTAL_ANGLE, SPT_LINE_OF_SIGHT,
        SPT_SEARCH_MODE, SPT_SEARCH_VIEW, SPT_TARGET_MODE };
 enum { SS_NOT_SEARCHING, SS_SEARCHING };
@@ -36,7 +28,6 @@ static const int MULTI_SEARCH_PARAMETER_TYPES[] = { SPT_ABSOLUTE_ANGLES, SPT_REL
     SPT_HORIZONTAL_ANGLE, SPT_SEARCH_MODE, SPT_SEARCH_VIEW, SPT_TARGET_MODE };
 static const int SEARCH_MODES[] = { SM_COARSE, SM_COARSE_AND_FINE, SM_TARGET_BY_TARGET };
 static const int TRACKING_MODES[] = { TM_NORMAL, TM_TEN_HZ };
-#define COUNT(a) ((int)(sizeof(a) / sizeof((a)[0])))
 /* Target kinds (TargetTypeProxy) that a search finds but that cannot be tracked, and that neither finds */
 #define UNTRACKABLE_TARGETS ((1L << TT_REFLECTIVE_FOIL_STICKER) | (1L << TT_CATEYE_STICKER))
 #define UNSEARCHABLE_TARGETS ((1L << TT_DIRECT_REFLEX) | (1L << TT_DIRECT_REFLEX_ADVANCED) \
@@ -81,29 +72,20 @@ typedef struct Found {
     EXPORT void Proxy##_set##name(void *self, double value) { obj_set(self, prop, value); }
 #define PARAM_CONST(Proxy, name, value) \
     EXPORT double Proxy##_get##name(void *self) { (void)self; return value; }
-#define PARAM_CAST(name) \
-    EXPORT void *ISearchParameterProxy_getSearchParameter##name(void *self) { return self; }
+#define PARAM_CAST(name) SAME(ISearchParameterProxy_getSearchParameter##name)
 
 /* Events */
-
-static void emit_value(Obj *self, const char *list, const char *prop, int value)
-{
-    Obj *event = obj_new(KIND_EVENT, self->inst);
-    obj_set(event, prop, value);
-    listeners_emit(self, list, 0, event);
-    obj_free(event);
-}
 
 static void set_search_state(Obj *self, int state)
 {
     obj_set(self, "searchState", state);
-    emit_value(self, "SearchStateChanged", "searchState", state);
+    listeners_emit_value(self, "SearchStateChanged", "searchState", state);
 }
 
 static void set_tracking_state(Obj *self, int state)
 {
     obj_set(self, "trackingState", state);
-    emit_value(self, "TrackingStateChanged", "trackingState", state);
+    listeners_emit_value(self, "TrackingStateChanged", "trackingState", state);
 }
 
 EXPORT int SearchStateChangedEventProxy_getSearchState(void *self) { return (int)obj_get(self, "searchState", SS_NOT_SEARCHING); }
@@ -119,17 +101,9 @@ EXPORT void *new_TrackingStateChangedEventProxy(int state)
 
 /* Search parameters */
 
-static bool listed(const int *values, int n, int value)
-{
-    for (int i = 0; i < n; i++)
-        if (values[i] == value)
-            return true;
-    return false;
-}
-
 static Obj *create_parameter(Obj *self, int type, const int *supported, int n)
 {
-    if (!listed(supported, n, type)) {
+    if (!contains(supported, n, type)) {
         ts_raise(EX_ARGUMENT, "search parameter type not supported");
         return NULL;
     }
@@ -172,12 +146,12 @@ PARAM_GET(ISearchParameterLineOfSightProxy, LineOfSight, "lineOfSight", LINE_OF_
 PARAM_SET(ISearchParameterLineOfSightProxy, LineOfSight, "lineOfSight")
 
 EXPORT int ISearchParameterModeProxy_getSearchMode(void *self) { return (int)obj_get(self, "mode", SEARCH_MODE_INITIAL); }
-EXPORT bool ISearchParameterModeProxy_isSupported(void *self, int mode) { (void)self; return listed(SEARCH_MODES, COUNT(SEARCH_MODES), mode); }
+EXPORT bool ISearchParameterModeProxy_isSupported(void *self, int mode) { (void)self; return contains(SEARCH_MODES, COUNT(SEARCH_MODES), mode); }
 EXPORT void *ISearchParameterModeProxy_listSupportedSearchModes(void *self) { (void)self; return vec_of_ints(SEARCH_MODES, COUNT(SEARCH_MODES)); }
 
 EXPORT void ISearchParameterModeProxy_setSearchMode(void *self, int mode)
 {
-    if (!listed(SEARCH_MODES, COUNT(SEARCH_MODES), mode)) {
+    if (!contains(SEARCH_MODES, COUNT(SEARCH_MODES), mode)) {
         ts_raise(EX_ARGUMENT, "search mode not supported");
         return;
     }
@@ -191,16 +165,10 @@ EXPORT void ISearchParameterViewProxy_setSearchView(void *self, int view) { obj_
 
 /* The search window */
 
-static double wrap(double angle)
-{
-    angle = fmod(angle, TWO_PI);
-    return angle < 0 ? angle + TWO_PI : angle;
-}
-
 /* A window of the given half sizes around the current direction */
 static void window_around(Window *w, Instrument *inst, double halfHz, double halfV)
 {
-    w->hz0 = wrap(inst->hz - halfHz);
+    w->hz0 = wrap_angle(inst->hz - halfHz);
     w->width = 2 * halfHz;
     w->v0 = inst->v - halfV;
     w->v1 = inst->v + halfV;
@@ -215,10 +183,10 @@ static void apply_parameter(Obj *self, Obj *p, Window *w)
     switch ((int)obj_get(p, "type", -1)) {
     case SPT_ABSOLUTE_ANGLES:
         start = obj_get(p, "hzStart", ABSOLUTE_START_INITIAL);
-        w->hz0 = wrap(start);
+        w->hz0 = wrap_angle(start);
         w->width = obj_get(p, "hzStop", ABSOLUTE_STOP_INITIAL) - start;
         if (w->width < 0)
-            w->width = wrap(w->width);
+            w->width = wrap_angle(w->width);
         w->v0 = obj_get(p, "v", ABSOLUTE_V_INITIAL) - VIEW_HALF_V[view];
         w->v1 = w->v0 + 2 * VIEW_HALF_V[view];
         break;
@@ -249,7 +217,7 @@ static void apply_parameter(Obj *self, Obj *p, Window *w)
 /* Where within the window (0..1 of its sweep) a target stands, or -1 outside it */
 static double window_position(const Window *w, double hz, double v, double distance)
 {
-    double offset = wrap(hz - w->hz0);
+    double offset = wrap_angle(hz - w->hz0);
     if (distance <= 0 || distance > w->maxDistance || v < w->v0 || v > w->v1)
         return -1;
     if (w->width >= TWO_PI)
@@ -309,8 +277,7 @@ static int find_targets(Instrument *inst, const Window *w, Found *found, int max
 /* Turns the instrument onto a target */
 static void aim_at(Instrument *inst, const Found *f)
 {
-    inst->hz = f->hz;
-    inst->v = f->v;
+    instrument_turn(inst, f->hz, f->v);
 }
 
 /* Runs a search over the given parameters; a multi-target search reports each target it finds */
@@ -329,16 +296,16 @@ static void run_search(Obj *self, Obj **parameters, int n, bool multi)
     if (!multi && count > 0)
         aim_at(inst, &found[0]);
     for (int i = 0; multi && i < count; i++) {
-        emit_value(self, "SearchProgress", "progress", (int)(100 * found[i].at));
+        listeners_emit_value(self, "SearchProgress", "progress", (int)(100 * found[i].at));
         aim_at(inst, &found[i]);
         Obj *observations = observation_container(inst, found[i].distance);
-        Obj *event = new_SearchObservationsEventProxy(observations);
+        Obj *event = observations_event(observations);
         listeners_emit(self, "SearchObservations", 0, event);
         obj_free(event);
         obj_free(observations);
     }
     if (multi)
-        emit_value(self, "SearchProgress", "progress", 100);
+        listeners_emit_value(self, "SearchProgress", "progress", 100);
     set_search_state(self, SS_NOT_SEARCHING);
 }
 
@@ -354,11 +321,10 @@ static bool searchable(void *target)
 
 /* ISsiSearch */
 
-EXPORT void ISsiSearchProxy_addSearchStateChangedListener(void *self, void *l) { listeners_add(self, "SearchStateChanged", l); }
-EXPORT void ISsiSearchProxy_removeSearchStateChangedListener(void *self, void *l) { listeners_remove(self, "SearchStateChanged", l); }
+LISTENERS(ISsiSearchProxy, SearchStateChanged)
 EXPORT int ISsiSearchProxy_getSearchState(void *self) { return (int)obj_get(self, "searchState", SS_NOT_SEARCHING); }
 EXPORT void *ISsiSearchProxy_listSupportedParameterTypes(void *self) { (void)self; return vec_of_ints(SEARCH_PARAMETER_TYPES, COUNT(SEARCH_PARAMETER_TYPES)); }
-EXPORT bool ISsiSearchProxy_isParameterSupported(void *self, int type) { (void)self; return listed(SEARCH_PARAMETER_TYPES, COUNT(SEARCH_PARAMETER_TYPES), type); }
+EXPORT bool ISsiSearchProxy_isParameterSupported(void *self, int type) { (void)self; return contains(SEARCH_PARAMETER_TYPES, COUNT(SEARCH_PARAMETER_TYPES), type); }
 EXPORT void *ISsiSearchProxy_createParameter(void *self, int type) { return create_parameter(self, type, SEARCH_PARAMETER_TYPES, COUNT(SEARCH_PARAMETER_TYPES)); }
 EXPORT bool ISsiSearchProxy_isTargetSupported(void *self, void *target) { (void)self; return searchable(target); }
 EXPORT void ISsiSearchProxy_cancelSearch(void *self) { cancel_search(self); }
@@ -371,13 +337,11 @@ EXPORT void ISsiSearchProxy_search(void *self, void *parameter)
 
 /* ISsiMultiTargetSearch */
 
-EXPORT void ISsiMultiTargetSearchProxy_addSearchStateChangedListener(void *self, void *l) { listeners_add(self, "SearchStateChanged", l); }
-EXPORT void ISsiMultiTargetSearchProxy_removeSearchStateChangedListener(void *self, void *l) { listeners_remove(self, "SearchStateChanged", l); }
-EXPORT void ISsiMultiTargetSearchProxy_addSearchProgressListener(void *self, void *l) { listeners_add(self, "SearchProgress", l); }
-EXPORT void ISsiMultiTargetSearchProxy_removeSearchProgressListener(void *self, void *l) { listeners_remove(self, "SearchProgress", l); }
+LISTENERS(ISsiMultiTargetSearchProxy, SearchStateChanged)
+LISTENERS(ISsiMultiTargetSearchProxy, SearchProgress)
 EXPORT int ISsiMultiTargetSearchProxy_getSearchState(void *self) { return (int)obj_get(self, "searchState", SS_NOT_SEARCHING); }
 EXPORT void *ISsiMultiTargetSearchProxy_listSupportedSearchParameterTypes(void *self) { (void)self; return vec_of_ints(MULTI_SEARCH_PARAMETER_TYPES, COUNT(MULTI_SEARCH_PARAMETER_TYPES)); }
-EXPORT bool ISsiMultiTargetSearchProxy_isSearchParameterSupported(void *self, int type) { (void)self; return listed(MULTI_SEARCH_PARAMETER_TYPES, COUNT(MULTI_SEARCH_PARAMETER_TYPES), type); }
+EXPORT bool ISsiMultiTargetSearchProxy_isSearchParameterSupported(void *self, int type) { (void)self; return contains(MULTI_SEARCH_PARAMETER_TYPES, COUNT(MULTI_SEARCH_PARAMETER_TYPES), type); }
 EXPORT void *ISsiMultiTargetSearchProxy_createParameter(void *self, int type) { return create_parameter(self, type, MULTI_SEARCH_PARAMETER_TYPES, COUNT(MULTI_SEARCH_PARAMETER_TYPES)); }
 EXPORT void ISsiMultiTargetSearchProxy_cancelSearch(void *self) { cancel_search(self); }
 
@@ -399,10 +363,8 @@ static void follow_target(Obj *self)
 {
     Instrument *inst = self->inst;
     bool lost = inst->targetDistance <= 0;
-    if (!lost) {
-        inst->hz = inst->targetHz;
-        inst->v = inst->targetV;
-    }
+    if (!lost)
+        instrument_turn(inst, inst->targetHz, inst->targetV);
     Obj *observations = observation_container(inst, inst->targetDistance);
     Obj *exception = lost ? new_InvalidTrackingObservationsExceptionProxy__SWIG_0(false, false, true, false, "target lost", 0) : NULL;
     Obj *event = new_TrackingObservationsEventProxy__SWIG_0(observations, exception);
@@ -414,11 +376,10 @@ static void follow_target(Obj *self)
         set_tracking_state(self, OTS_NOT_TRACKING);
 }
 
-EXPORT void ISsiTrackingProxy_addTrackingStateChangedListener(void *self, void *l) { listeners_add(self, "TrackingStateChanged", l); }
-EXPORT void ISsiTrackingProxy_removeTrackingStateChangedListener(void *self, void *l) { listeners_remove(self, "TrackingStateChanged", l); }
+LISTENERS(ISsiTrackingProxy, TrackingStateChanged)
 EXPORT int ISsiTrackingProxy_getTrackingState(void *self) { return (int)obj_get(self, "trackingState", OTS_NOT_TRACKING); }
 EXPORT void *ISsiTrackingProxy_listSupportedTrackingModes(void *self) { (void)self; return vec_of_ints(TRACKING_MODES, COUNT(TRACKING_MODES)); }
-EXPORT bool ISsiTrackingProxy_isTrackingModeSupported(void *self, int mode) { (void)self; return listed(TRACKING_MODES, COUNT(TRACKING_MODES), mode); }
+EXPORT bool ISsiTrackingProxy_isTrackingModeSupported(void *self, int mode) { (void)self; return contains(TRACKING_MODES, COUNT(TRACKING_MODES), mode); }
 EXPORT bool ISsiTrackingProxy_isTargetSupported__SWIG_0(void *self, void *target) { (void)self; return trackable(target); }
 
 EXPORT bool ISsiTrackingProxy_isTargetSupported__SWIG_1(void *self, void *target, int mode)

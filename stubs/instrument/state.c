@@ -16,7 +16,6 @@
 #define CARRIER_WAVE_LENGTH 0.658     /* micrometres */
 #define EDM_RANGE_MIN 1.5             /* metres */
 #define EDM_RANGE_MAX 5500.0
-#define PI 3.14159265358979323846
 #define COMPENSATOR_RANGE 0.0017453   /* radians (6 arc minutes) */
 #define SERVICE_INTERVAL 7200000.0    /* seconds of runtime between services */
 #define LASER_SERVICE_RUNTIME 3600000.0
@@ -37,7 +36,6 @@ static const int TRACK_LIGHT_STATES[] = { 0, 1 };     /* TLS_Off, TLS_On */
 static const int STATUS_LIGHTS[] = { 0, 1, 2 };       /* GreenLED, RedLED, BlueLED */
 static const int STATUS_LIGHT_STATES[] = { 0, 1, 2, 3 };              /* Off, On, Slow, Fast */
 static const int STATUS_LIGHT_LOCK_STATES[] = { 0, 1, 2, 3, 4, 5, 6 }; /* the blue light shows the lock */
-#define COUNT(a) ((int)(sizeof(a) / sizeof((a)[0])))
 
 /* Property names of values kept per light, per kind of service information, per subscription */
 #define NAMES4(p) { p "0", p "1", p "2", p "3" }
@@ -49,8 +47,6 @@ static const char *const INFO_SUPPLIED[] = NAMES8("infoSupplied");
 static const char *const INFO_OBJECT[] = NAMES8("infoObject");
 static const char *const SUBSCRIPTION[] = NAMES8("subscription");
 
-enum { IF_ANGLES = 2, IF_TILT = 26, IF_SERVICE_INFO = 28, IF_MET = 30,
-       IF_IDLE_DATA = 23, IF_INSTRUMENT_EDM_RANGE = 33, IF_SUBSCRIPTIONS = 34 };
 enum { TS_OK = 0, TS_OUT_OF_RANGE = 1, TS_UNKNOWN = 2 };
 enum { STREAM_STOPPED = 0, STREAM_STREAMING = 2 };
 enum { SIT_SERVICE_REQUIRED, SIT_NEXT_SERVICE_DATE, SIT_RUNTIME, SIT_RUNTIME_LEFT, SIT_LASER_NEEDS_SERVICE,
@@ -58,19 +54,6 @@ enum { SIT_SERVICE_REQUIRED, SIT_NEXT_SERVICE_DATE, SIT_RUNTIME, SIT_RUNTIME_LEF
 /* Kinds of this file's objects */
 enum { KIND_BLANK_SERVICE_INFO = 600, KIND_LEVEL_TILT, KIND_TILT_EVENT, KIND_TILT_STATE_EVENT, KIND_ANGLES_EVENT,
        KIND_IDLE_DATA_EVENT, KIND_STATUS_LIGHT_CONFIG, KIND_EDM_RANGE, KIND_SERVICE_INFO = 700 };
-
-static bool contains(const int *values, int n, int value)
-{
-    for (int i = 0; i < n; i++)
-        if (values[i] == value) return true;
-    return false;
-}
-
-static double wrap_angle(double a)
-{
-    a = fmod(a, 2 * PI);
-    return a < 0 ? a + 2 * PI : a;
-}
 
 static Obj *iface(Obj *o, int type)
 {
@@ -131,9 +114,7 @@ static void report_tilt(Instrument *inst, bool always)
     }
     if (always || obj_get(f, "state", -1) != inst->tiltState) {
         obj_set(f, "state", inst->tiltState);
-        Obj *e = obj_new(KIND_TILT_STATE_EVENT, inst);
-        obj_set(e, "state", inst->tiltState);
-        emit_owned(f, "TiltStateChanged", e);
+        listeners_emit_value(f, "TiltStateChanged", "state", inst->tiltState);
     }
 }
 
@@ -146,13 +127,20 @@ static void report_idle_data(Instrument *inst)
     emit_owned(f, "IdleDataChanged", e);
 }
 
-/* Called after the instrument's angles or tilt changed (by any feature): the streams report the new
- * state. */
-void state_changed(Instrument *inst)
+/* Called after the instrument's angles or tilt changed: the streams report the new state. */
+static void state_changed(Instrument *inst)
 {
     report_angles(inst, false);
     report_tilt(inst, false);
     report_idle_data(inst);
+}
+
+void instrument_turn(Instrument *inst, double hz, double v)
+{
+    inst->hz = wrap_angle(hz);
+    inst->v = wrap_angle(v);
+    inst->face = inst->v < M_PI ? 0 : 1;
+    state_changed(inst);
 }
 
 /* ---- Idle angles ---- */
@@ -179,20 +167,13 @@ EXPORT void ISsiIdleAnglesProxy_stopStreamingIdleAngles(void *self)
     obj_set(self, "streaming", STREAM_STOPPED);
 }
 
-/* Listener lists of the features: add and remove */
-#define LISTENERS(Feature, Event, list) \
-    EXPORT void Feature##_add##Event##Listener(void *self, void *listener) \
-    { listeners_add(self, list, listener); } \
-    EXPORT void Feature##_remove##Event##Listener(void *self, void *listener) \
-    { listeners_remove(self, list, listener); }
-
-LISTENERS(ISsiIdleAnglesProxy, IdleAnglesChanged, "IdleAnglesChanged")
-LISTENERS(ISsiIdleAnglesProxy, StreamingStateChanged, "StreamingStateChanged")
-LISTENERS(ISsiIdleDataProxy, IdleDataChanged, "IdleDataChanged")
-LISTENERS(ISsiIdleDataProxy, StreamingStateChanged, "StreamingStateChanged")
-LISTENERS(ISsiTiltProxy, TiltChanged, "TiltChanged")
-LISTENERS(ISsiTiltProxy, TiltStateChanged, "TiltStateChanged")
-LISTENERS(ISsiTiltProxy, StreamingStateChanged, "StreamingStateChanged")
+LISTENERS(ISsiIdleAnglesProxy, IdleAnglesChanged)
+LISTENERS(ISsiIdleAnglesProxy, StreamingStateChanged)
+LISTENERS(ISsiIdleDataProxy, IdleDataChanged)
+LISTENERS(ISsiIdleDataProxy, StreamingStateChanged)
+LISTENERS(ISsiTiltProxy, TiltChanged)
+LISTENERS(ISsiTiltProxy, TiltStateChanged)
+LISTENERS(ISsiTiltProxy, StreamingStateChanged)
 
 EXPORT void *new_IdleAnglesChangedEventProxy(void *angles)
 {
@@ -226,9 +207,7 @@ EXPORT void ISsiIdleDataProxy_stopStreamingIdleData(void *self)
 
 EXPORT void *new_IdleDataChangedEventProxy(void *observationContainer)
 {
-    Obj *e = obj_new(KIND_IDLE_DATA_EVENT, NULL);
-    obj_setobj(e, PROP_CONTAINER, observationContainer);
-    return e;
+    return observations_event(observationContainer);
 }
 
 /* ---- Face ---- */
@@ -250,15 +229,11 @@ EXPORT int ISsiFaceProxy_getFace(void *self)
     return ((Obj *)self)->inst->face;
 }
 
-/* The telescope turns over: the horizontal angle by half a turn, the vertical one mirrored; the
- * face follows the vertical angle. */
+/* The telescope turns over: the horizontal angle by half a turn, the vertical one mirrored. */
 EXPORT void ISsiFaceProxy_changeFace(void *self)
 {
     Instrument *inst = ((Obj *)self)->inst;
-    inst->hz = wrap_angle(inst->hz + PI);
-    inst->v = wrap_angle(2 * PI - inst->v);
-    inst->face = inst->v < PI ? 0 : 1;
-    state_changed(inst);
+    instrument_turn(inst, inst->hz + M_PI, 2 * M_PI - inst->v);
 }
 
 /* ---- Tilt and compensator ---- */
@@ -543,9 +518,9 @@ EXPORT double ISsiHorizontalAngleAdjustmentProxy_getHorizontalAngleOffset(void *
 EXPORT void ISsiHorizontalAngleAdjustmentProxy_setHorizontalAngleOffset(void *self, double offset)
 {
     Instrument *inst = ((Obj *)self)->inst;
-    inst->hz = wrap_angle(inst->hz + offset - get_or(self, "offset", HZ_OFFSET));
+    double hz = inst->hz + offset - get_or(self, "offset", HZ_OFFSET);
     obj_set(self, "offset", offset);
-    state_changed(inst);
+    instrument_turn(inst, hz, inst->v);
 }
 
 /* ---- Weather and EDM ---- */
@@ -557,7 +532,8 @@ EXPORT double ISsiPressureProxy_getPressure(void *self)
 
 EXPORT double ISsiTemperatureProxy_getTemperature(void *self)
 {
-    return obj_get(iface(self, IF_MET), "temperature", TEMPERATURE);
+    (void)self;
+    return TEMPERATURE;
 }
 
 EXPORT double ISsiPpmCorrectionParameterProxy_getCarrierWaveLength(void *self)
@@ -580,11 +556,6 @@ EXPORT double ISsiPpmCorrectionParameterProxy_getRefractiveIndex(void *self)
 EXPORT void standin_setPressure(void *sensorOrIface, double hPa)
 {
     ((Obj *)sensorOrIface)->inst->pressure = hPa;
-}
-
-EXPORT void standin_setTemperature(void *sensorOrIface, double celsius)
-{
-    obj_set(iface(sensorOrIface, IF_MET), "temperature", celsius);
 }
 
 /* A new range that the caller owns */
