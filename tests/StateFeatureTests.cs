@@ -141,14 +141,20 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         }
 
         [Fact]
-        public void CompensatorIsDisabledAndEnabled()
+        public void CompensatorSwitchShowsInTheTiltState()
         {
-            var compensator = TestDriver.ConnectedSensor().GetInterface<ISsiTiltCompensator>();
+            var sensor = TestDriver.ConnectedSensor();
+            var compensator = sensor.GetInterface<ISsiTiltCompensator>();
+            var tilt = sensor.GetInterface<ISsiTilt>();
             Assert.True(compensator.IsCompensatorEnabled);
+
             compensator.DisableCompensator();
             Assert.False(compensator.IsCompensatorEnabled);
+            Assert.Equal(TiltState.Unknown, tilt.GetTilt().TiltState);
+
             compensator.EnableCompensator();
             Assert.True(compensator.IsCompensatorEnabled);
+            Assert.Equal(TiltState.Ok, tilt.GetTilt().TiltState);
         }
 
         [Fact]
