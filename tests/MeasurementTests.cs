@@ -65,8 +65,17 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
                     t => Assert.Equal(1.25, ((IBrimetoMultiTrackMachineControlSwitchToTarget)t).Position.HorizontalAngle, Tolerance)),
                 [TargetType.DirectReflex] = (t => ((IDirectReflexTarget)t).UseLaserPointer = true,
                     t => Assert.True(((IDirectReflexTarget)t).UseLaserPointer && ((IDirectReflexTarget)t).IsLaserSupported)),
-                [TargetType.DirectReflexAdvanced] = (t => ((IDirectReflexAdvancedTarget)t).UseWeakSignal = true,
-                    t => Assert.True(((IDirectReflexAdvancedTarget)t).UseWeakSignal)),
+                [TargetType.DirectReflexAdvanced] = (t =>
+                    {
+                        ((IDirectReflexAdvancedTarget)t).UseWeakSignal = true;
+                        ((IDirectReflexAdvancedTarget)t).DRSearchRangeMin = 2.0;
+                        ((IDirectReflexAdvancedTarget)t).DRSearchRangeMax = 800.0;
+                    },
+                    t =>
+                    {
+                        Assert.True(((IDirectReflexAdvancedTarget)t).UseWeakSignal);
+                        Assert.Equal((2.0, 800.0), (((IDirectReflexAdvancedTarget)t).DRSearchRangeMin, ((IDirectReflexAdvancedTarget)t).DRSearchRangeMax));
+                    }),
                 [TargetType.GreenHighPowerLaser] = (t =>
                     {
                         ((IGreenHighPowerLaserTarget)t).LaserMode = GreenHighPowerLaserMode.High;
@@ -118,6 +127,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Equal(Enum.GetValues(typeof(Brimeto360CheckIdMode)).Cast<Brimeto360CheckIdMode>(), brimeto360.ListSupportedCheckIdModes().OrderBy(m => m));
             Assert.Equal(2, multiTrack.ListSupportedCheckIdModes().Count());
             Assert.True(prism360.IsSupported(Prism360DegreeTargetLockMode.ShortRangeOptimization));
+            Assert.Equal(Enum.GetValues(typeof(Prism360DegreeTargetLockMode)).Cast<Prism360DegreeTargetLockMode>(), prism360.ListSupportedTargetLockModes().OrderBy(m => m));
             Assert.Equal(Enum.GetValues(typeof(WorkingMode)).Cast<WorkingMode>(), prism360.ListSupportedWorkingModes().OrderBy(m => m));
         }
 
