@@ -87,6 +87,8 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
                         Assert.Equal(12.5, ((IGreenHighPowerLaserTarget)t).Distance, Tolerance);
                         Assert.Equal(GreenHighPowerLaserState.Ok, ((IGreenHighPowerLaserTarget)t).State);
                     }),
+                [TargetType.LaserPointerAdvanced] = (t => ((ILaserPointerAdvancedTarget)t).OperationMode = LaserPointerOperationMode.ExtendedRangeFlashing,
+                    t => Assert.Equal(LaserPointerOperationMode.ExtendedRangeFlashing, ((ILaserPointerAdvancedTarget)t).OperationMode)),
             };
 
         [Fact]
@@ -113,6 +115,11 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var events = changed.Wait(kinds.Count);
             Assert.Equal(kinds, events.Select(e => e.Target.TargetType));
             Assert.Equal(5, ((IPrismIdTarget)events[kinds.IndexOf(TargetType.PrismId)].Target).TargetId);
+
+            var laserPointer = (ILaserPointerAdvancedTarget)targets.CreateTarget(TargetType.LaserPointerAdvanced);
+            laserPointer.OperationMode = LaserPointerOperationMode.LowLight;
+            targets.SetTarget(laserPointer);
+            Assert.Equal(LaserPointerOperationMode.LowLight, ((ILaserPointerAdvancedTarget)targets.GetTarget()).OperationMode);
         }
 
         [Fact]

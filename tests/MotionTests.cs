@@ -151,16 +151,15 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         }
 
         [Fact]
-        public void SetFocusDistanceRefusesANegativeDistanceOnly()
+        public void SetFocusDistanceRefusesZeroAndNegativeDistances()
         {
             var sensor = TestDriver.ConnectedSensor();
             var servoFocus = sensor.GetInterface<ISsiServoFocus>();
             servoFocus.SetFocusDistance(5.0);
 
+            Assert.Throws<ArgumentException>(() => servoFocus.SetFocusDistance(0.0));
             Assert.Throws<ArgumentException>(() => servoFocus.SetFocusDistance(-0.5));
             Assert.Equal(5.0, FocusDistance(sensor), Tolerance);
-            servoFocus.SetFocusDistance(0.0);
-            Assert.Equal(0.0, FocusDistance(sensor), Tolerance);
         }
 
         // J9 ServoFocusAdvanced

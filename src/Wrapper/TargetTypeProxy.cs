@@ -26,7 +26,8 @@ public enum TargetTypeProxy {
   TT_CateyeSticker = 19,
   TT_GreenHighPowerLaser = 20,
   TT_InstrumentTarget = 21,
-  TT_ImitationTarget = 22
+  TT_ImitationTarget = 22,
+  TT_LaserPointerAdvanced = 23
 };
 
 }

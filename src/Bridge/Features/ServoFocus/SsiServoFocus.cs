@@ -31,9 +31,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.ServoFocus
             if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
                 throw new NotConnectedException();
 
-            // Zero passes and only negative distances are refused, despite what the message says;
-            // for example 0.0 reaches the driver while -0.5 throws.
-            if (0 > slopeDistance)
+            if (0 >= slopeDistance)
                 throw new ArgumentException("Slope distance should be greater than 0", "slopeDistance");
 
             _interfaceProxy.SetFocusDistance(slopeDistance);

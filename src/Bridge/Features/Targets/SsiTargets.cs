@@ -139,6 +139,8 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
           return (ITarget) new ImitationTarget(targetProxy, target);
         case TargetType.Instrument:
           return (ITarget) new InstrumentTarget(targetProxy, target);
+        case TargetType.LaserPointerAdvanced:
+          return (ITarget) new LaserPointerAdvancedTarget(targetProxy, target);
         default:
           throw new ArgumentOutOfRangeException();
       }
@@ -196,6 +198,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         this.Add(TargetType.Instrument, TargetTypeProxy.TT_InstrumentTarget);
         this.Add(TargetType.TargetTypeImitation, TargetTypeProxy.TT_ImitationTarget);
         this.Add(TargetType.BrimetoMultiTrackMachineControlSwitchTo, TargetTypeProxy.TT_BrimetoMultiTrackMachineControlSwitchToTarget);
+        this.Add(TargetType.LaserPointerAdvanced, TargetTypeProxy.TT_LaserPointerAdvanced);
       }
     }
   }

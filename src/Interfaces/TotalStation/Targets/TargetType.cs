@@ -27,6 +27,7 @@ namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
         ReflectiveFoilSticker,
         GreenHighPowerLaser,
         Instrument,
-        TargetTypeImitation
+        TargetTypeImitation,
+        LaserPointerAdvanced
     }
 }
