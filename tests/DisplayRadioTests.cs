@@ -37,9 +37,10 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         private class ButtonRecorder : IButtonListener
         {
             public readonly List<string> Calls = new List<string>();
-            public void OnButtonDown(ButtonType type) { lock (Calls) Calls.Add("down " + type); }
-            public void OnButtonLongPressed(ButtonType type) { lock (Calls) Calls.Add("long " + type); }
-            public void OnButtonUp(ButtonType type) { lock (Calls) Calls.Add("up " + type); }
+            public IButtonListener HandOnTo;
+            public void OnButtonDown(ButtonType type) { lock (Calls) Calls.Add("down " + type); HandOnTo?.OnButtonDown(type); }
+            public void OnButtonLongPressed(ButtonType type) { lock (Calls) Calls.Add("long " + type); HandOnTo?.OnButtonLongPressed(type); }
+            public void OnButtonUp(ButtonType type) { lock (Calls) Calls.Add("up " + type); HandOnTo?.OnButtonUp(type); }
         }
 
         /// <summary>The file where the stand-in writes what the display shows, one row of '#' and '.' a line.</summary>
@@ -194,6 +195,12 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
 
             standin_pressButton(TestDriver.Native(sensor), 0, false);
             Assert.Empty(recorder.Calls);
+            Assert.True(display.GetIllumination());
+
+            // An application listener that hands each button on to the default one.
+            display.SetIllumination(false);
+            display.SetButtonListener(new ButtonRecorder { HandOnTo = display.DefaultButtonListener });
+            standin_pressButton(TestDriver.Native(sensor), 1, true);
             Assert.True(display.GetIllumination());
         }
 

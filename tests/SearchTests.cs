@@ -250,7 +250,9 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             window.VerticalAngle = TargetV;
             var mode = (SearchParameterMode)search.CreateParameter(SearchParameterType.Mode);
             mode.Mode = SearchMode.TargetByTarget;
-            search.Search(new ISearchParameter[] { window, mode });
+            var view = (SearchParameterView)search.CreateParameter(SearchParameterType.View);
+            view.View = SearchView.WideAndSmallView;
+            search.Search(new ISearchParameter[] { window, view, mode });
 
             Assert.Equal(new[] { SearchState.Searching, SearchState.NotSearching }, states.Wait(2).Select(e => e.SearchState));
             Assert.Equal(new[] { 20, 50, 100 }, progress.Wait(3).Select(e => e.Progress));

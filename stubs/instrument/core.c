@@ -561,9 +561,6 @@ EXPORT void IButtonListenerProxy_director_connect(Obj *l, void *down, void *long
     l->cb[1] = longPressed;
     l->cb[2] = up;
 }
-EXPORT void IButtonListenerProxy_onButtonDown(Obj *l, int type) { (void)l; (void)type; }
-EXPORT void IButtonListenerProxy_onButtonLongPressed(Obj *l, int type) { (void)l; (void)type; }
-EXPORT void IButtonListenerProxy_onButtonUp(Obj *l, int type) { (void)l; (void)type; }
 
 /* ---- vectors of the wrapper ---- */
 

@@ -427,6 +427,11 @@ static void call_button(Obj *listener, int cb, int type)
     if (listener->cb[cb]) ((CallbackInt)listener->cb[cb])(listener, type);
 }
 
+/* A button handed to a listener, such as the instrument's default one, does what that listener does. */
+EXPORT void IButtonListenerProxy_onButtonDown(void *l, int type) { call_button(l, 0, type); }
+EXPORT void IButtonListenerProxy_onButtonLongPressed(void *l, int type) { call_button(l, 1, type); }
+EXPORT void IButtonListenerProxy_onButtonUp(void *l, int type) { call_button(l, 2, type); }
+
 /* A button pressed on the instrument (tests and the example): down, long pressed if held, up. */
 EXPORT void standin_pressButton(void *sensorOrIface, int type, bool longPress)
 {

@@ -57,9 +57,11 @@ static const int TRACKING_MODES[] = { TM_NORMAL, TM_TEN_HZ };
 static const double VIEW_HALF_HZ[] = { 0.02, 0.2, 0.2 };
 static const double VIEW_HALF_V[] = { 0.02, 0.1, 0.1 };
 
-/* The search window: from hz0 clockwise over width, between v0 and v1, up to maxDistance */
+/* The search window: from hz0 clockwise over width, between v0 and v1, up to maxDistance;
+   given once a parameter of the search has set it */
 typedef struct Window {
     double hz0, width, v0, v1, maxDistance;
+    bool given;
 } Window;
 
 typedef struct Found {
@@ -174,13 +176,15 @@ static void window_around(Window *w, Instrument *inst, double halfHz, double hal
     w->v1 = inst->v + halfV;
 }
 
-/* Narrows the window to what a parameter gives; a mode, view or target mode is kept for the search */
+/* Narrows the window to what a parameter gives; a mode, view or target mode is kept for the search,
+   and a view searches around the current direction only where no earlier parameter gave a window */
 static void apply_parameter(Obj *self, Obj *p, Window *w)
 {
     Instrument *inst = self->inst;
     int view = (int)obj_get(self, "view", SEARCH_VIEW_INITIAL);
+    int type = (int)obj_get(p, "type", -1);
     double start;
-    switch ((int)obj_get(p, "type", -1)) {
+    switch (type) {
     case SPT_ABSOLUTE_ANGLES:
         start = obj_get(p, "hzStart", ABSOLUTE_START_INITIAL);
         w->hz0 = wrap_angle(start);
@@ -206,12 +210,16 @@ static void apply_parameter(Obj *self, Obj *p, Window *w)
     case SPT_SEARCH_VIEW:
         obj_set(self, "view", obj_get(p, "view", SEARCH_VIEW_INITIAL));
         view = (int)obj_get(self, "view", SEARCH_VIEW_INITIAL);
-        window_around(w, inst, VIEW_HALF_HZ[view], VIEW_HALF_V[view]);
+        if (!w->given)
+            window_around(w, inst, VIEW_HALF_HZ[view], VIEW_HALF_V[view]);
         break;
     case SPT_TARGET_MODE:
         obj_set(self, "targetMode", obj_get(p, "targetMode", TARGET_MODE_INITIAL));
         break;
     }
+    if (type == SPT_ABSOLUTE_ANGLES || type == SPT_RELATIVE_ANGLES || type == SPT_HORIZONTAL_ANGLE
+        || type == SPT_LINE_OF_SIGHT)
+        w->given = true;
 }
 
 /* Where within the window (0..1 of its sweep) a target stands, or -1 outside it */
@@ -289,6 +297,7 @@ static void run_search(Obj *self, Obj **parameters, int n, bool multi)
     Found found[64];
     window_around(&w, inst, VIEW_HALF_HZ[view], VIEW_HALF_V[view]);
     w.maxDistance = INFINITY;
+    w.given = false;
     set_search_state(self, SS_SEARCHING);
     for (int i = 0; i < n; i++)
         apply_parameter(self, parameters[i], &w);
