@@ -182,9 +182,8 @@ static void apply_parameter(Obj *self, Obj *p, Window *w)
 {
     Instrument *inst = self->inst;
     int view = (int)obj_get(self, "view", SEARCH_VIEW_INITIAL);
-    int type = (int)obj_get(p, "type", -1);
     double start;
-    switch (type) {
+    switch ((int)obj_get(p, "type", -1)) {
     case SPT_ABSOLUTE_ANGLES:
         start = obj_get(p, "hzStart", ABSOLUTE_START_INITIAL);
         w->hz0 = wrap_angle(start);
@@ -193,16 +192,20 @@ static void apply_parameter(Obj *self, Obj *p, Window *w)
             w->width = wrap_angle(w->width);
         w->v0 = obj_get(p, "v", ABSOLUTE_V_INITIAL) - VIEW_HALF_V[view];
         w->v1 = w->v0 + 2 * VIEW_HALF_V[view];
+        w->given = true;
         break;
     case SPT_RELATIVE_ANGLES:
         window_around(w, inst, obj_get(p, "hz", RELATIVE_HZ_INITIAL) / 2, obj_get(p, "v", RELATIVE_V_INITIAL) / 2);
+        w->given = true;
         break;
     case SPT_HORIZONTAL_ANGLE:
         window_around(w, inst, obj_get(p, "hz", HORIZONTAL_ANGLE_INITIAL) / 2, VIEW_HALF_V[view]);
+        w->given = true;
         break;
     case SPT_LINE_OF_SIGHT:
         window_around(w, inst, VIEW_HALF_HZ[SV_SMALL_VIEW], VIEW_HALF_V[SV_SMALL_VIEW]);
         w->maxDistance = obj_get(p, "lineOfSight", LINE_OF_SIGHT_INITIAL);
+        w->given = true;
         break;
     case SPT_SEARCH_MODE:
         obj_set(self, "mode", obj_get(p, "mode", SEARCH_MODE_INITIAL));
@@ -217,9 +220,6 @@ static void apply_parameter(Obj *self, Obj *p, Window *w)
         obj_set(self, "targetMode", obj_get(p, "targetMode", TARGET_MODE_INITIAL));
         break;
     }
-    if (type == SPT_ABSOLUTE_ANGLES || type == SPT_RELATIVE_ANGLES || type == SPT_HORIZONTAL_ANGLE
-        || type == SPT_LINE_OF_SIGHT)
-        w->given = true;
 }
 
 /* Where within the window (0..1 of its sweep) a target stands, or -1 outside it */
