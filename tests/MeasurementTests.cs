@@ -312,7 +312,8 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         public void MeasurePointsReportsEachPointsObservations()
         {
             var measurePoints = TestDriver.ConnectedSensor().GetInterface<ISsiMeasurePoints>();
-            Assert.Equal(new[] { MeasurementParameterType.PointList }, measurePoints.ListSupportedMeasurementParameterTypes());
+            Assert.Equal(new[] { MeasurementParameterType.Distance, MeasurementParameterType.Speed, MeasurementParameterType.EdmTimeout, MeasurementParameterType.PointList },
+                measurePoints.ListSupportedMeasurementParameterTypes());
             var data = new Events<MeasureDataEventArgs>();
             var states = new Events<MeasurementStateChangedEventArgs>();
             measurePoints.Data += data.Add;
@@ -320,8 +321,11 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var points = new[] { new Spherical3DPoint(0.1, 1.5, 10.0), new Spherical3DPoint(0.2, 1.6, 20.0), new Spherical3DPoint(0.3, 1.7, 30.0) };
             var list = (MeasurementParameterPointList)measurePoints.CreateMeasurementParameter(MeasurementParameterType.PointList);
             list.PointList = points;
+            var speed = (MeasurementParameterSpeed)measurePoints.CreateMeasurementParameter(MeasurementParameterType.Speed);
+            Assert.Equal(MeasurementMode.Fine, speed.Mode);
+            speed.Mode = MeasurementMode.Coarse;
 
-            measurePoints.Measure(new IMeasurementParameter[] { list });
+            measurePoints.Measure(new IMeasurementParameter[] { list, speed });
 
             var updates = data.Wait(3);
             Assert.Equal(3, updates.Count);
@@ -330,10 +334,13 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
                 Assert.Equal(points[i].HorizontalAngle, Single<AngleObservation>(updates[i].Observations).Angles.HorizontalAngle, Tolerance);
                 Assert.Equal(points[i].VerticalAngle, Single<AngleObservation>(updates[i].Observations).Angles.VerticalAngle, Tolerance);
                 Assert.Equal(points[i].SlopeDistance, Single<DistanceObservation>(updates[i].Observations).SlopeDistance, Tolerance);
+                Assert.Equal(0.003 + 2e-6 * points[i].SlopeDistance, Single<DistancePrecisionObservation>(updates[i].Observations).SlopeDistancePrecision, Tolerance);
             }
             Assert.Equal(new[] { MeasurementState.Measuring, MeasurementState.NotMeasuring },
                 states.Wait(2).Select(e => e.MeasurementState));
-            Assert.Throws<ArgumentException>(() => measurePoints.CreateMeasurementParameter(MeasurementParameterType.Distance));
+            Assert.IsAssignableFrom<MeasurementParameterDistance>(measurePoints.CreateMeasurementParameter(MeasurementParameterType.Distance));
+            Assert.IsAssignableFrom<MeasurementParameterEdmTimeout>(measurePoints.CreateMeasurementParameter(MeasurementParameterType.EdmTimeout));
+            Assert.Throws<ArgumentException>(() => measurePoints.CreateMeasurementParameter(MeasurementParameterType.Angles));
         }
 
         // J14 SsiSearchAndMeasure

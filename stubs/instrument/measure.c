@@ -69,7 +69,7 @@ static const int WORKING_MODES[] = { WM_MANUAL, WM_AUTOLOCK, WM_SEARCHLOCK };
 static const int MEASUREMENT_TYPES[] = { MT_ANGLES, MT_ANGLES_AND_DISTANCE };
 static const int ANGLE_PARAMETERS[] = { MPT_ANGLES };
 static const int DISTANCE_PARAMETERS[] = { MPT_ANGLES, MPT_DISTANCE, MPT_DISTANCE_PRECISION, MPT_MODE, MPT_EDM_TIMEOUT };
-static const int POINT_PARAMETERS[] = { MPT_POINT_LIST };
+static const int POINT_PARAMETERS[] = { MPT_DISTANCE, MPT_MODE, MPT_EDM_TIMEOUT, MPT_POINT_LIST };
 static const int MEASUREMENT_MODES[] = { MM_FINE, MM_COARSE };
 static const int AIMING_PARAMETERS[] = { TAPT_KNOB_SPEED, TAPT_LOST_TARGET_FOLLOW_TIME };
 #define VEC(a) vec_of_ints(a, COUNT(a))
@@ -501,18 +501,20 @@ LISTENERS(ISsiMeasurePointsProxy, Data)
 
 LISTENERS(ISsiMeasurePointsProxy, MeasurementStateChanged)
 
-/* Turns to each point of the list in turn and reports its observations, at the point's distance. */
+/* Turns to each point of the list in turn and reports its observations, at the point's distance
+ * and read in the mode asked for. */
 EXPORT void ISsiMeasurePointsProxy_measure(void *self, void *parameters)
 {
     Instrument *inst = ((Obj *)self)->inst;
     Obj *list = find_parameter(parameters, MPT_POINT_LIST);
     Obj *points = list ? obj_getobj(list, "points") : NULL;
+    int mode = (int)obj_get(find_parameter(parameters, MPT_MODE), "mode", MODE_INITIAL);
     set_state(self, MS_MEASURING);
     for (int i = 0; points && i < points->count; i++) {
         Obj *point = points->items[i];
         double d = obj_get(point, "distance", 0);
         instrument_turn(inst, obj_get(point, "hz", inst->hz), obj_get(point, "v", inst->v));
-        Obj *data = observations(inst, d, edm_precision(MODE_INITIAL, d));
+        Obj *data = observations(inst, d, edm_precision(mode, d));
         Obj *e = new_DataUpdateProxy(data);
         obj_free(data);
         listeners_emit(self, "Data", 0, e);

@@ -222,7 +222,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement
 
     /// <summary>
     /// The mode is held locally and in the driver; the two are kept in step only by the setter and
-    /// the refresh.
+    /// the refresh, which also runs at construction.
     /// </summary>
     internal class MeasurementParameterSpeed : DriverCommon.Interfaces.TotalStation.Observations.MeasurementParameterSpeed, IProxyObjectHolder<IMeasurementParameterProxy>
     {
@@ -230,6 +230,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement
         public MeasurementParameterSpeed(IMeasurementParameterProxy proxyObject)
         {
             ProxyObject = proxyObject;
+            UpdateFromProxy();
         }
 
         /// <summary>
@@ -328,7 +329,10 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement
         {
             protected override void Fill()
             {
+                Add(Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.Distance, MeasurementParameterTypeProxy.MPT_Distance);
+                Add(Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.Speed, MeasurementParameterTypeProxy.MPT_Mode);
                 Add(Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.PointList, MeasurementParameterTypeProxy.MPT_PointList);
+                Add(Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.EdmTimeout, MeasurementParameterTypeProxy.MPT_EdmTimeout);
             }
         }
 
@@ -355,7 +359,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement
             switch (measurementParameterType)
             {
                 case Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.Distance:
-                    return new MeasurementParameterDistancePrecision(proxyObject);
+                    return new MeasurementParameterDistance(proxyObject);
                 case Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.Speed:
                     return new MeasurementParameterSpeed(proxyObject);
                 case Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.PointList:
