@@ -10,6 +10,7 @@ using Brimeto.Ssi.Interfaces.Scanner;
 using Brimeto.Ssi.Interfaces.TotalStation.RadioConfigurationTS;
 using Brimeto.Ssi.Interfaces.Vision;
 using Xunit;
+using Wrapper = Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
 {
@@ -202,6 +203,27 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             display.SetButtonListener(new ButtonRecorder { HandOnTo = display.DefaultButtonListener });
             standin_pressButton(TestDriver.Native(sensor), 1, true);
             Assert.True(display.GetIllumination());
+        }
+
+        /// <summary>A listener of the wrapper that overrides one callback only.</summary>
+        private class ButtonUpListener : Wrapper.IButtonListenerProxy
+        {
+            public readonly List<Wrapper.ButtonTypeProxy> Ups = new List<Wrapper.ButtonTypeProxy>();
+            public override void onButtonUp(Wrapper.ButtonTypeProxy type) { Ups.Add(type); }
+        }
+
+        [Fact]
+        public void AWrapperListenerGetsOnlyTheCallbacksItOverrides()
+        {
+            var sensor = TestDriver.ConnectedSensor();
+            var display = sensor.GetInterface<ISsiDisplayBeta>();
+            var proxy = (Wrapper.ISsiDisplayBetaProxy)display.GetType()
+                .GetField("_interfaceProxy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(display);
+            var listener = new ButtonUpListener();
+            proxy.setButtonListener(listener);
+
+            standin_pressButton(TestDriver.Native(sensor), 3, true);
+            Assert.Equal(new[] { Wrapper.ButtonTypeProxy.BT_Enter }, listener.Ups);
         }
 
         [Fact]

@@ -401,13 +401,12 @@ public class IIdleAnglesChangedListenerProxy : System.IDisposable {
   public virtual void Dispose() {
     lock(this) {
       if (swigCPtr.Handle != IntPtr.Zero) {
-        // The map entry is removed only for listeners this wrapper created, and only after the
-        // native listener is deleted, so no new callback can look up an entry that is already
-        // gone.
+        // The map entry is removed only for listeners this wrapper created, and before the
+        // native listener is deleted, so a new listener at the same address finds no old entry.
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_IIdleAnglesChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_IIdleAnglesChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -492,6 +491,7 @@ public class IIdleAnglesChangedListenerProxy : System.IDisposable {
     lock (directorMap0) {
       directorMap0.Remove(swigCPtr.Handle);
     }
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -508,7 +508,7 @@ public class IIdleAnglesChangedListenerProxy : System.IDisposable {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IIdleAnglesChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IIdleAnglesChangedListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -518,7 +518,7 @@ public class IIdleAnglesChangedListenerProxy : System.IDisposable {
     // disposing a listener of this class waits until the handler returns. The same thread may do
     // so, because the lock is reentrant.
     lock (directorMap0) {
-      ((IIdleAnglesChangedListenerProxy)directorMap0[intPtr].Target).onIdleAnglesChanged(new IdleAnglesChangedEventProxy(idleAnglesChangedEvent, false));
+      if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as IIdleAnglesChangedListenerProxy)?.onIdleAnglesChanged(new IdleAnglesChangedEventProxy(idleAnglesChangedEvent, false));
     }
   }
 }
@@ -552,12 +552,12 @@ public class IIdleDataChangedListenerProxy : System.IDisposable {
   public virtual void Dispose() {
     lock(this) {
       if (swigCPtr.Handle != IntPtr.Zero) {
-        // The map entry is removed only for listeners this wrapper created, and only after the
+        // The map entry is removed only for listeners this wrapper created, and before the
         // native listener is deleted.
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_IIdleDataChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_IIdleDataChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -627,6 +627,7 @@ public class IIdleDataChangedListenerProxy : System.IDisposable {
     lock (directorMap0) {
       directorMap0.Remove(swigCPtr.Handle);
     }
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -643,7 +644,7 @@ public class IIdleDataChangedListenerProxy : System.IDisposable {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IIdleDataChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IIdleDataChangedListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -652,7 +653,7 @@ public class IIdleDataChangedListenerProxy : System.IDisposable {
     // The user handler runs while the static map lock is held, so another thread connecting or
     // disposing a listener of this class waits until the handler returns.
     lock (directorMap0) {
-      ((IIdleDataChangedListenerProxy)directorMap0[intPtr].Target).onIdleDataChanged(new IdleDataChangedEventProxy(idleDataChangedEvent, false));
+      if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as IIdleDataChangedListenerProxy)?.onIdleDataChanged(new IdleDataChangedEventProxy(idleDataChangedEvent, false));
     }
   }
 }

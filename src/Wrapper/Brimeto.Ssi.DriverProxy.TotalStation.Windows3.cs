@@ -31,10 +31,10 @@ public class ISearchProgressListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if(swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ISearchProgressListenerProxy(swigCPtr);
 	  // Disconnect must run before swigCPtr is zeroed, because the map entry is removed by that
 	  // handle.
 	  SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ISearchProgressListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -65,10 +65,10 @@ public class ISearchProgressListenerProxy : IDisposable {
   private static void SwigDirectorsearchProgressChanged(IntPtr intPtr , IntPtr arg0) {
       // The lock serialises callbacks with connect and disconnect. An entry exists only if
       // SwigDirectorConnect found the method. Target becomes null once a weakly held listener has
-      // been collected.
+      // been collected. Either way the event is dropped.
       lock(directorMap0) {
                 
-        ((ISearchProgressListenerProxy)directorMap0[intPtr].Target).searchProgressChanged(new SearchProgressEventProxy(arg0, false));             
+        if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ISearchProgressListenerProxy)?.searchProgressChanged(new SearchProgressEventProxy(arg0, false));             
              
       }
   }
@@ -112,11 +112,12 @@ public class ISearchProgressListenerProxy : IDisposable {
       // Removes the entry of this object
       directorMap0.Remove(swigCPtr.Handle);
     }
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   /// <summary>
   /// The first method whose name and exact parameter types match wins. Its declaring type must be
-  /// this class or a class derived from it.
+  /// a class derived from this one.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     // get all methods of this object (in C#: the current object)
@@ -141,7 +142,7 @@ public class ISearchProgressListenerProxy : IDisposable {
         }
       }
     }
-    return methodInfo != null && typeof(ISearchProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ISearchProgressListenerProxy));
   }
 
   /// <summary>

@@ -31,10 +31,10 @@ public class ISearchStateChangedListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if(swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ISearchStateChangedListenerProxy(swigCPtr);
 	  // Runs while swigCPtr still holds the handle that keys the map entry. After the next step
 	  // the handle is zero and the entry could not be found.
 	  SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ISearchStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -67,7 +67,7 @@ public class ISearchStateChangedListenerProxy : IDisposable {
       // event proxy does not own its pointer, so the listener never frees the event.
       lock(directorMap0) {
                 
-        ((ISearchStateChangedListenerProxy)directorMap0[intPtr].Target).searchStateChanged(new SearchStateChangedEventProxy(arg0, false));             
+        if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ISearchStateChangedListenerProxy)?.searchStateChanged(new SearchStateChangedEventProxy(arg0, false));             
              
       }
   }
@@ -112,11 +112,12 @@ public class ISearchStateChangedListenerProxy : IDisposable {
       // Removes the entry of this object
       directorMap0.Remove(swigCPtr.Handle);
     }
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   /// <summary>
   /// Matching needs the exact name, parameter count and parameter types. The declaring type must be
-  /// this class or a class derived from it.
+  /// a class derived from this one.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     // get all methods of this object (in C#: the current object)
@@ -141,7 +142,7 @@ public class ISearchStateChangedListenerProxy : IDisposable {
         }
       }
     }
-    return methodInfo != null && typeof(ISearchStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ISearchStateChangedListenerProxy));
   }
 
   /// <summary>

@@ -30,11 +30,11 @@ public class IButtonListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          // The native object is deleted before the callback maps are cleared. Only owning proxies
+          // The callback maps are cleared before the native object is deleted. Only owning proxies
           // ever connect, and the public constructor is the only connecting path, so only they
           // disconnect.
-          BrimetoSsiTotalStationPINVOKE.delete_IButtonListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_IButtonListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -118,6 +118,7 @@ public class IButtonListenerProxy : IDisposable {
     lock (directorMap2) {
       directorMap2.Remove(swigCPtr.Handle);
     }
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -141,29 +142,29 @@ public class IButtonListenerProxy : IDisposable {
         break;
       }
     }
-    return methodInfo != null && typeof(IButtonListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IButtonListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallbackAttribute(typeof(SwigDelegateIButtonListenerProxy_0))]
   private static void SwigDirectoronButtonDown(IntPtr intPtr, int type) {
     // The map lock stays held while the listener runs. A disconnect on another thread waits until
-    // this callback returns. The indexer throws for a pointer that is not registered.
+    // this callback returns. A pointer that is not registered, or a collected listener, gets no call.
     lock (directorMap0) {
-      ((IButtonListenerProxy)directorMap0[intPtr].Target).onButtonDown((ButtonTypeProxy)type);
+      if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as IButtonListenerProxy)?.onButtonDown((ButtonTypeProxy)type);
     }
   }
 
   [ObjCRuntime.MonoPInvokeCallbackAttribute(typeof(SwigDelegateIButtonListenerProxy_1))]
   private static void SwigDirectoronButtonLongPressed(IntPtr intPtr, int type) {
     lock (directorMap1) {
-      ((IButtonListenerProxy)directorMap1[intPtr].Target).onButtonLongPressed((ButtonTypeProxy)type);
+      if (directorMap1.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as IButtonListenerProxy)?.onButtonLongPressed((ButtonTypeProxy)type);
     }
   }
 
   [ObjCRuntime.MonoPInvokeCallbackAttribute(typeof(SwigDelegateIButtonListenerProxy_2))]
   private static void SwigDirectoronButtonUp(IntPtr intPtr, int type) {
     lock (directorMap2) {
-      ((IButtonListenerProxy)directorMap2[intPtr].Target).onButtonUp((ButtonTypeProxy)type);
+      if (directorMap2.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as IButtonListenerProxy)?.onButtonUp((ButtonTypeProxy)type);
     }
   }
 

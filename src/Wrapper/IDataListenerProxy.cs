@@ -29,8 +29,8 @@ public class IDataListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_IDataListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_IDataListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -69,6 +69,7 @@ IDataListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_IDataListenerProxy
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -92,12 +93,12 @@ IDataListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_IDataListenerProxy
         }
       }
     }
-    return methodInfo != null && typeof(IDataListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IDataListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateIDataListenerProxy_0))]
   private static void SwigDirectoronDataUpdate(IntPtr intPtr, IntPtr arg0) {
-    lock (directorMap0) ((IDataListenerProxy)directorMap0[intPtr].Target).onDataUpdate(new DataUpdateProxy(arg0, false));
+    lock (directorMap0) if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as IDataListenerProxy)?.onDataUpdate(new DataUpdateProxy(arg0, false));
   }
 
   public class ObjCRuntime {

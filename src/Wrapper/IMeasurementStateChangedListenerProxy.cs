@@ -29,8 +29,8 @@ public class IMeasurementStateChangedListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_IMeasurementStateChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_IMeasurementStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -69,6 +69,7 @@ IMeasurementStateChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -92,12 +93,12 @@ IMeasurementStateChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new
         }
       }
     }
-    return methodInfo != null && typeof(IMeasurementStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IMeasurementStateChangedListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateIMeasurementStateChangedListenerProxy_0))]
   private static void SwigDirectormeasurementStateChanged(IntPtr intPtr, IntPtr arg0) {
-    lock (directorMap0) ((IMeasurementStateChangedListenerProxy)directorMap0[intPtr].Target).measurementStateChanged(new MeasurementStateChangedEventProxy(arg0, false));
+    lock (directorMap0) if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as IMeasurementStateChangedListenerProxy)?.measurementStateChanged(new MeasurementStateChangedEventProxy(arg0, false));
   }
 
   public class ObjCRuntime {

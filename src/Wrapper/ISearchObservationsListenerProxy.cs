@@ -35,10 +35,10 @@ public class ISearchObservationsListenerProxy : global::System.IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ISearchObservationsListenerProxy(swigCPtr);
           // The map entry is removed only for owned listeners. A listener wrapped without
           // ownership was never connected by this class.
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ISearchObservationsListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -90,6 +90,7 @@ public class ISearchObservationsListenerProxy : global::System.IDisposable {
     lock (directorMap0) {
       directorMap0.Remove(swigCPtr.Handle);
     }
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -97,7 +98,7 @@ public class ISearchObservationsListenerProxy : global::System.IDisposable {
       .Select(m => new {Method = m,Params = m.GetParameters()})
       .Where(m => m.Params.Length == methodTypes.Length && m.Params.Select(p => p.ParameterType).SequenceEqual(methodTypes))
       .Select(m => m.Method).FirstOrDefault();
-    return (methodInfo != null) && typeof(ISearchObservationsListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ISearchObservationsListenerProxy));
   }
 
   public class ObjCRuntime {
@@ -120,7 +121,7 @@ public class ISearchObservationsListenerProxy : global::System.IDisposable {
     // The lock is held while the listener runs. Connects and disconnects on other threads wait
     // until observationSearch returns.
     lock (directorMap0) {
-      ((ISearchObservationsListenerProxy)directorMap0[intPtr].Target).observationSearch(new SearchObservationsEventProxy(arg0, false));
+      if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ISearchObservationsListenerProxy)?.observationSearch(new SearchObservationsEventProxy(arg0, false));
     }
   }
 

@@ -29,10 +29,10 @@ public class IServoFocusChangedListenerProxy : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_IServoFocusChangedListenerProxy(swigCPtr);
                       // Runs only when this wrapper owned the native object, removing the callback
-                      // entry after the native delete.
+                      // entry before the native delete.
                       SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_IServoFocusChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -86,11 +86,11 @@ public class IServoFocusChangedListenerProxy : IDisposable {
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   /// <summary>
-  /// Matches by name and exact parameter types, and accepts a method declared on this class or a
-  /// subclass.
+  /// Matches by name and exact parameter types, and accepts a method declared on a subclass.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo[] methodInfos = this.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -111,18 +111,18 @@ public class IServoFocusChangedListenerProxy : IDisposable {
         break;
       }
     }
-    return methodInfo != null && typeof(IServoFocusChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IServoFocusChangedListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateIServoFocusChangedListenerProxy_0))]
   private static void SwigDirectorservoFocusChanged(System.IntPtr intPtr, System.IntPtr arg0) {
     lock (directorMap0) {
-      // Requires an entry for intPtr; a missing key throws KeyNotFoundException. The lock is held
+      // A missing entry or a collected listener gets no call. The lock is held
       // while the handler runs, so a slow handler blocks other callbacks, registrations and
       // disposals.
-      IServoFocusChangedListenerProxy obj = (IServoFocusChangedListenerProxy)directorMap0[intPtr].Target;
+      IServoFocusChangedListenerProxy obj = directorMap0.TryGetValue(intPtr, out GCHandle handle) ? (IServoFocusChangedListenerProxy)handle.Target : null;
       // The event wrapper does not own its native object, so disposing it never deletes it.
-      obj.servoFocusChanged(new ServoFocusChangedEventProxy(arg0, false));
+      obj?.servoFocusChanged(new ServoFocusChangedEventProxy(arg0, false));
     }
   }
 

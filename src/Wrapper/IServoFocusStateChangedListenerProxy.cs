@@ -37,9 +37,9 @@ public class IServoFocusStateChangedListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if(swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_IServoFocusStateChangedListenerProxy(swigCPtr);
           // The map entry is removed only when this proxy owned the native object.
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_IServoFocusStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -100,11 +100,12 @@ private static  SwigDelegateIServoFocusStateChangedListenerProxy_0 swigDelegate0
     lock( directorMap0 ) {
       directorMap0.Remove(swigCPtr.Handle);
     }
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   /// <summary>
   /// Looks for a public or non-public instance method with this exact name and these exact
-  /// parameter types. It is accepted only if declared in this class or a class derived from it.
+  /// parameter types. It is accepted only if declared in a class derived from this one.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo[] methodInfos = this.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -125,7 +126,7 @@ private static  SwigDelegateIServoFocusStateChangedListenerProxy_0 swigDelegate0
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IServoFocusStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IServoFocusStateChangedListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -134,9 +135,9 @@ private static  SwigDelegateIServoFocusStateChangedListenerProxy_0 swigDelegate0
     // The override runs while directorMap0 is locked, so connecting or disposing any listener on
     // another thread waits until it returns.
     lock(directorMap0) {
-      IServoFocusStateChangedListenerProxy obj = (IServoFocusStateChangedListenerProxy)(directorMap0[intPtr].Target);
+      IServoFocusStateChangedListenerProxy obj = directorMap0.TryGetValue(intPtr, out GCHandle handle) ? (IServoFocusStateChangedListenerProxy)handle.Target : null;
       // The event wrapper does not own the native event, so disposing it never deletes it.
-      obj.servoFocusStateChanged(new ServoFocusStateChangedEventProxy(arg0, false));
+      obj?.servoFocusStateChanged(new ServoFocusStateChangedEventProxy(arg0, false));
     }
   }
 

@@ -76,7 +76,7 @@ public class ITSObservationProxy : IDisposable {
   }
 
   public virtual ITSObservationProxy clone() {
-    ITSObservationProxy ret = new ITSObservationProxy(BrimetoSsiTotalStationPINVOKE.ITSObservationProxy_clone(swigCPtr), false);
+    ITSObservationProxy ret = new ITSObservationProxy(BrimetoSsiTotalStationPINVOKE.ITSObservationProxy_clone(swigCPtr), true);
     if (BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

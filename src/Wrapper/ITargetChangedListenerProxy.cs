@@ -30,8 +30,8 @@ public class ITargetChangedListenerProxy : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ITargetChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ITargetChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -77,6 +77,7 @@ public class ITargetChangedListenerProxy : IDisposable {
       {
         directorMap0.Remove(swigCPtr.Handle);
       }
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -87,7 +88,7 @@ public class ITargetChangedListenerProxy : IDisposable {
       .AsEnumerable().FirstOrDefault(m => m.Name == methodName &&
         m.GetParameters().Select(p => p.ParameterType)
           .SequenceEqual(methodTypes));
-    return (methodInfo != null && typeof(ITargetChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    return (methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITargetChangedListenerProxy)));
   }
 
   #if !SWIG_DOTNET_1
@@ -97,8 +98,8 @@ public class ITargetChangedListenerProxy : IDisposable {
   private static void SwigDirectortargetChanged(IntPtr intPtr, IntPtr arg0) {
     lock (directorMap0)
       {
-        ITargetChangedListenerProxy target = (ITargetChangedListenerProxy)directorMap0[intPtr].Target;
-        target.targetChanged(new TargetChangedEventProxy(arg0, false));
+        ITargetChangedListenerProxy target = directorMap0.TryGetValue(intPtr, out GCHandle handle) ? (ITargetChangedListenerProxy)handle.Target : null;
+        target?.targetChanged(new TargetChangedEventProxy(arg0, false));
       }
   }
 

@@ -27,15 +27,15 @@ public class ITiltChangedListenerProxy : IDisposable {
 
   /// <summary>
   /// The director map entry is removed only when this wrapper owned the native object. It happens
-  /// after the native delete.
+  /// before the native delete.
   /// </summary>
   public virtual void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ITiltChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ITiltChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -84,11 +84,12 @@ ITiltChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_ITiltChange
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   /// <summary>
   /// Finds the first instance method with this name and exactly these parameter types. It returns
-  /// true only if that method's declaring type is ITiltChangedListenerProxy or derives from it.
+  /// true only if that method's declaring type derives from ITiltChangedListenerProxy.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo[] methodInfos = this.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -111,7 +112,7 @@ ITiltChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_ITiltChange
         }
       }
     }
-    return methodInfo != null && typeof(ITiltChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltChangedListenerProxy));
   }
 
   /// <summary>
@@ -120,7 +121,7 @@ ITiltChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_ITiltChange
   /// </summary>
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateITiltChangedListenerProxy_0))]
   private static void SwigDirectortiltChanged(IntPtr intPtr, IntPtr tiltChangedEvent) {
-    lock (directorMap0) ((ITiltChangedListenerProxy)directorMap0[intPtr].Target).tiltChanged(new TiltChangedEventProxy(tiltChangedEvent, false));
+    lock (directorMap0) if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ITiltChangedListenerProxy)?.tiltChanged(new TiltChangedEventProxy(tiltChangedEvent, false));
   }
 
   /// <summary>

@@ -29,8 +29,8 @@ public class ITiltStateChangedListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ITiltStateChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ITiltStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -69,6 +69,7 @@ ITiltStateChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_ITiltS
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -92,12 +93,12 @@ ITiltStateChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_ITiltS
         }
       }
     }
-    return methodInfo != null && typeof(ITiltStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltStateChangedListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateITiltStateChangedListenerProxy_0))]
   private static void SwigDirectortiltStateChanged(IntPtr intPtr, IntPtr arg0) {
-    lock (directorMap0) ((ITiltStateChangedListenerProxy)directorMap0[intPtr].Target).tiltStateChanged(new TiltStateChangedEventProxy(arg0, false));
+    lock (directorMap0) if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ITiltStateChangedListenerProxy)?.tiltStateChanged(new TiltStateChangedEventProxy(arg0, false));
   }
 
   public class ObjCRuntime {

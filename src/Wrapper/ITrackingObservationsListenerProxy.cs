@@ -29,8 +29,8 @@ public class ITrackingObservationsListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ITrackingObservationsListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ITrackingObservationsListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -69,6 +69,7 @@ ITrackingObservationsListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_IT
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -92,12 +93,12 @@ ITrackingObservationsListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_IT
         }
       }
     }
-    return methodInfo != null && typeof(ITrackingObservationsListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITrackingObservationsListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateITrackingObservationsListenerProxy_0))]
   private static void SwigDirectorobservationTracked(IntPtr intPtr, IntPtr arg0) {
-    lock (directorMap0) ((ITrackingObservationsListenerProxy)directorMap0[intPtr].Target).observationTracked(new TrackingObservationsEventProxy(arg0, false));
+    lock (directorMap0) if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ITrackingObservationsListenerProxy)?.observationTracked(new TrackingObservationsEventProxy(arg0, false));
   }
 
   public class ObjCRuntime {

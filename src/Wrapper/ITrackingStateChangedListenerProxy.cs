@@ -29,8 +29,8 @@ public class ITrackingStateChangedListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ITrackingStateChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ITrackingStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -69,6 +69,7 @@ ITrackingStateChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_IT
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -92,12 +93,12 @@ ITrackingStateChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_IT
         }
       }
     }
-    return methodInfo != null && typeof(ITrackingStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITrackingStateChangedListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateITrackingStateChangedListenerProxy_0))]
   private static void SwigDirectortrackingStateChanged(IntPtr intPtr, IntPtr arg0) {
-    lock (directorMap0) ((ITrackingStateChangedListenerProxy)directorMap0[intPtr].Target).trackingStateChanged(new TrackingStateChangedEventProxy(arg0, false));
+    lock (directorMap0) if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ITrackingStateChangedListenerProxy)?.trackingStateChanged(new TrackingStateChangedEventProxy(arg0, false));
   }
 
   public class ObjCRuntime {

@@ -29,8 +29,8 @@ public class ITurnToStateChangedListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ITurnToStateChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ITurnToStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -69,6 +69,7 @@ ITurnToStateChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_ITur
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -92,12 +93,12 @@ ITurnToStateChangedListenerProxy() : this(BrimetoSsiTotalStationPINVOKE.new_ITur
         }
       }
     }
-    return methodInfo != null && typeof(ITurnToStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITurnToStateChangedListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateITurnToStateChangedListenerProxy_0))]
   private static void SwigDirectorturnToStateChanged(IntPtr intPtr, IntPtr arg0) {
-    lock (directorMap0) ((ITurnToStateChangedListenerProxy)directorMap0[intPtr].Target).turnToStateChanged(new TurnToStateChangedEventProxy(arg0, false));
+    lock (directorMap0) if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ITurnToStateChangedListenerProxy)?.turnToStateChanged(new TurnToStateChangedEventProxy(arg0, false));
   }
 
   public class ObjCRuntime {

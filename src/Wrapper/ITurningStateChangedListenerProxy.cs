@@ -36,10 +36,10 @@ public class ITurningStateChangedListenerProxy : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiTotalStationPINVOKE.delete_ITurningStateChangedListenerProxy(swigCPtr);
-// The map entry is dropped after the native delete. Dictionary.Remove on a key that is absent does
+// The map entry is dropped before the native delete. Dictionary.Remove on a key that is absent does
 // nothing.
 SwigDirectorDisconnect();
+          BrimetoSsiTotalStationPINVOKE.delete_ITurningStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -91,6 +91,7 @@ SwigDirectorDisconnect();
 
   private void SwigDirectorDisconnect() {
       lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   /// <summary>
@@ -119,19 +120,19 @@ SwigDirectorDisconnect();
         break;
       }
     }
-    return (methodInfo != null) && typeof(ITurningStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ITurningStateChangedListenerProxy));
   }
 
   /// <summary>
   /// Static entry point called by native code with the native pointer. It looks up the managed
   /// listener under the map lock and wraps the event without ownership, so the event is not deleted
-  /// here. A pointer missing from the map throws KeyNotFoundException.
+  /// here. A pointer missing from the map, or a collected listener, gets no call.
   /// </summary>
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateITurningStateChangedListenerProxy_0))]
   private static void SwigDirectoronTurningStateChanged(IntPtr intPtr, IntPtr turningStateChangedEvent) {
     // Get reference to managed object.
     lock (directorMap0)
-      ((ITurningStateChangedListenerProxy)Brimeto.Ssi.DriverProxy.TotalStation.Wrapper.ITurningStateChangedListenerProxy.directorMap0[intPtr].Target).onTurningStateChanged(new TurningStateChangedEventProxy(turningStateChangedEvent, false));
+      if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ITurningStateChangedListenerProxy)?.onTurningStateChanged(new TurningStateChangedEventProxy(turningStateChangedEvent, false));
   }
 
   [ObjCRuntime.MonoNativeFunctionWrapperAttribute()]

@@ -27,8 +27,8 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiCommonPINVOKE.delete_ICalibrationStepChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
+          BrimetoSsiCommonPINVOKE.delete_ICalibrationStepChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -67,6 +67,7 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -90,12 +91,12 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
         }
       }
     }
-    return methodInfo != null && typeof(ICalibrationStepChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationStepChangedListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateICalibrationStepChangedListenerProxy_0))]
   private static void SwigDirectorcalibrationStepChanged(IntPtr intPtr, IntPtr arg0) {
-    lock (directorMap0) ((ICalibrationStepChangedListenerProxy)directorMap0[intPtr].Target).calibrationStepChanged(new ICalibrationStepProxy(arg0, false));
+    lock (directorMap0) if (directorMap0.TryGetValue(intPtr, out GCHandle handle)) (handle.Target as ICalibrationStepChangedListenerProxy)?.calibrationStepChanged(new ICalibrationStepProxy(arg0, false));
   }
 
   public class ObjCRuntime {
