@@ -86,7 +86,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
                     Assert.Equal(Dark(x, y) ? '#' : '.', rows[startY + y][startX + x]);
         }
 
-        // J30 RadioConfiguration
+        // RadioConfiguration
 
         [Fact]
         public void RadioConfigurationIsCreatedSetAndReadBack()
@@ -133,7 +133,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<ArgumentException>(() => radio.SetRadioConfiguration(new ForeignRadioConfiguration()));
         }
 
-        // J31 DisplayBeta
+        // DisplayBeta
 
         [Fact]
         public void DisplayShowsTextAndBitmapUntilCleared()
@@ -285,7 +285,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<NotConnectedException>(() => radio.SetRadioConfiguration(configuration));
         }
 
-        // J34 Vision and J35 Scanner
+        // Vision and Scanner
 
         private static void HandedOutOverItsNativeInterface<T>(SsiInterfaceTypeProxy nativeInterface) where T : class
         {

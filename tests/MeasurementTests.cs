@@ -45,7 +45,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         private static T Parameter<T>(ISsiMeasurement measurement, MeasurementParameterType type) where T : class
             => (T)measurement.CreateMeasurementParameter(type);
 
-        // J11 Targets
+        // Targets
 
         /// <summary>Values that a kind of target is given, and the check that it kept them.</summary>
         private static readonly Dictionary<TargetType, (Action<ITarget> Set, Action<ITarget> Check)> TargetValues =
@@ -158,7 +158,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<ArgumentException>(() => targets.SetTarget(new ForeignTarget()));
         }
 
-        // J12 Measurement
+        // Measurement
 
         [Fact]
         public void MeasureComputesTheObservationsFromAnglesTargetAndParameters()
@@ -306,7 +306,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<ArgumentException>(() => points.Measure(new IMeasurementParameter[] { new ForeignParameter() }));
         }
 
-        // J13 SsiMeasurePoints
+        // SsiMeasurePoints
 
         [Fact]
         public void MeasurePointsReportsEachPointsObservations()
@@ -343,7 +343,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<ArgumentException>(() => measurePoints.CreateMeasurementParameter(MeasurementParameterType.Angles));
         }
 
-        // J14 SsiSearchAndMeasure
+        // SsiSearchAndMeasure
 
         [Fact]
         public void SearchAndMeasureFindsTheTargetAndMeasuresIt()
@@ -361,7 +361,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Equal(33.0, Single<DistanceObservation>(data).SlopeDistance, Tolerance);
         }
 
-        // J19 TargetAiming
+        // TargetAiming
 
         [Fact]
         public void TargetAimingParametersAreSetAndReadBack()
@@ -391,7 +391,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<ArgumentException>(() => aiming.CreateParameter((TargetAimingParameterType)99));
         }
 
-        // J20 TargetIdScanning
+        // TargetIdScanning
 
         [Fact]
         public void ScanTargetIdGivesTheIdOfTheTargetInView()

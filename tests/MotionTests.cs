@@ -34,7 +34,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
                 .GetParameter(ServoFocusParameterType.DistanceMeters)).DistanceMeters;
         }
 
-        // J7 Servo
+        // Servo
 
         [Fact]
         public void TurnToMovesTheInstrumentAndReportsItsStates()
@@ -135,7 +135,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => focus.SlopeDistance = -1);
         }
 
-        // J8 ServoFocus
+        // ServoFocus
 
         [Fact]
         public void SetFocusDistanceFocusesTheInstrument()
@@ -162,7 +162,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Equal(5.0, FocusDistance(sensor), Tolerance);
         }
 
-        // J9 ServoFocusAdvanced
+        // ServoFocusAdvanced
 
         [Fact]
         public void ServoFocusParametersAreSetReadBackAndReported()
@@ -207,7 +207,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Equal(ServoFocusState.Enabled, focus.ServoFocusState);
         }
 
-        // J10 Joystick
+        // Joystick
 
         [Fact]
         public void JoystickTurnsTheInstrumentUntilStopped()

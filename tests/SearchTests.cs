@@ -49,7 +49,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             return parameter;
         }
 
-        // J15 SsiSearch
+        // SsiSearch
 
         [Fact]
         public void SearchFindsTheTargetWithinTheWindowAndTurnsOntoIt()
@@ -225,7 +225,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<NotConnectedException>(() => tracking.StopTracking());
         }
 
-        // J16 SsiMultiTargetSearch
+        // SsiMultiTargetSearch
 
         [Fact]
         public void MultiTargetSearchReportsEachTargetWithinTheWindow()
@@ -275,7 +275,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             Assert.Throws<ArgumentException>(() => search.CreateParameter(SearchParameterType.LineOfSight));
         }
 
-        // J17 Tracking
+        // Tracking
 
         [Fact]
         public void TrackingFollowsTheTargetUntilStopped()

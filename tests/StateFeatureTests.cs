@@ -19,7 +19,7 @@ using Xunit;
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
 {
     /// <summary>
-    /// The features that read and set the instrument's state (J2-J6, J18, J21-J29).
+    /// The features that read and set the instrument's state.
     /// </summary>
     public class StateFeatureTests
     {
