@@ -183,7 +183,7 @@ static bool report(Obj *c, Obj *step, const char *path)
         common_raise(EX_APPLICATION, "The report file cannot be written");
         return false;
     }
-    for (int i = 0; i < 3; i++) {
+    for (int i = 0; i < COUNT(REPORTED); i++) {
         int cv = REPORTED[i];
         if (!held(inst, cv)) continue;
         step_result(step, result_type_of(cv), cv, held_value(inst, cv, 0), held_value(inst, cv, 1));

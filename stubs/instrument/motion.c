@@ -178,7 +178,7 @@ EXPORT void *IServoFocusAdvancedParameterFocusModeProxy_listSupportedFocusModes(
 {
     (void)self;
     static const int modes[] = { 1, 2, 3, 4 };
-    return vec_of_ints(modes, 4);
+    return vec_of_ints(modes, COUNT(modes));
 }
 
 GETTER(IServoFocusAdvancedParameterPositionStepProxy_getPositionStep, int, "step", FOCUS_MAX_STEP)
@@ -222,8 +222,8 @@ EXPORT void *ISsiServoProxy_listSupportedTurnToFeatureTypes(void *self, int para
     if (!in_range(parameterType, TTPT_COUNT))
         return vec_of_ints(NULL, 0);
     if (parameterType == TTPT_ANGLE)
-        return vec_of_ints(servoFeaturesAngle, 3);
-    return vec_of_ints(servoFeaturesOneAxis, 2);
+        return vec_of_ints(servoFeaturesAngle, COUNT(servoFeaturesAngle));
+    return vec_of_ints(servoFeaturesOneAxis, COUNT(servoFeaturesOneAxis));
 }
 
 EXPORT bool ISsiServoProxy_isTurnToFeatureSupported(void *self, int parameterType, int featureType)
