@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Calibration;
+using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Calibration;
 using Brimeto.Ssi.Interfaces.Corrections;
@@ -17,9 +18,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
 {
     public class CalibrationTests
     {
-        // CorrectionValueTypeProxy values of the instrument's true errors
-        private const int Collimation = 1, Tracker = 2, Trunnion = 4;
-
         [DllImport("BrimetoSsiNative")]
         private static extern void standin_setInstrumentError(IntPtr sensor, int type, double a, double b);
 
@@ -32,7 +30,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
 
         private ISsiCorrectionValues Corrections => _sensor.GetInterface<ISsiCorrectionValues>();
 
-        private void SetTrueError(int type, double a, double b = 0) => standin_setInstrumentError(TestDriver.Native(_sensor), type, a, b);
+        private void SetTrueError(CorrectionValueTypeProxy type, double a, double b = 0) => standin_setInstrumentError(TestDriver.Native(_sensor), (int)type, a, b);
 
         /// <summary>Collects the step changes of a calibration; the events may come on another thread.</summary>
         private sealed class StepEvents
@@ -76,7 +74,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var angle = Assert.IsType<CalibrationRequirementVerticalAngle>(calibration.GetCalibrationRequirement(CalibrationRequirementTypeTotalstation.VerticalAngle, null));
             Assert.True(angle.VerticalAngleMin < 1.55 && 1.55 < angle.VerticalAngleMax);
 
-            SetTrueError(Collimation, 0.00031, -0.00017);
+            SetTrueError(CorrectionValueTypeProxy.CollimationError, 0.00031, -0.00017);
             var steps = calibration.Steps.ToList();
             var events = new StepEvents(calibration, steps.Count);
             calibration.RunCalibrationBlocking(null);
@@ -177,7 +175,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         [Fact]
         public void AnUnmetRequirementStopsTheRunAndKeepsTheHeldError()
         {
-            SetTrueError(Trunnion, 0.0004);
+            SetTrueError(CorrectionValueTypeProxy.TrunnionAxisError, 0.0004);
             var calibration = Calibration(CalibrationTypeTotalStation.TrunnionAxisError);
             Assert.Throws<InvalidOperationException>(() => calibration.RunCalibrationBlocking(null));
             Assert.Empty(LastResults(calibration));
@@ -192,7 +190,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         [Fact]
         public void AWarningStopsTheRunUnlessIgnored()
         {
-            SetTrueError(Tracker, 0.002, 0.0001);
+            SetTrueError(CorrectionValueTypeProxy.TrackerCollimationError, 0.002, 0.0001);
             var calibration = Calibration(CalibrationTypeTotalStation.AutolockAutomatic);
             Assert.Throws<Exception>(() => calibration.RunCalibrationBlocking(new ICalibrationParameter[0]));
             Assert.Null(Corrections.GetError<ITrackerCollimationError>());
@@ -210,8 +208,8 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         [Fact]
         public void AnAsynchronousRunCompletesWithItsResults()
         {
-            SetTrueError(Collimation, 0.0002, 0.0003);
-            SetTrueError(Trunnion, -0.0005);
+            SetTrueError(CorrectionValueTypeProxy.CollimationError, 0.0002, 0.0003);
+            SetTrueError(CorrectionValueTypeProxy.TrunnionAxisError, -0.0005);
             var calibration = Calibration(CalibrationTypeTotalStation.FieldCalibrationAutomatic);
             var events = new StepEvents(calibration, calibration.Steps.Count());
             calibration.EndRunCalibration(calibration.BeginRunCalibration(null, null, null));

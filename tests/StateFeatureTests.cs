@@ -5,6 +5,7 @@ using Brimeto.Ssi.DriverCommon.Interfaces.ServiceInfo;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.InstrumentEdmRange;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServiceInfo;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
+using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.InstrumentEdmRange;
 using Brimeto.Ssi.Interfaces.ServiceInfo;
@@ -37,8 +38,6 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
 
         [DllImport("BrimetoSsiNative")]
         private static extern void standin_setSubscriptionActive(IntPtr sensor, int type, [MarshalAs(UnmanagedType.U1)] bool active);
-
-        private const int ServiceRequired = 0, NextServiceDate = 1, Runtime = 2, LaserLowPower = 5, LaserHighPower = 6;
 
         private static void AssertAngles(SphericalAngles expected, SphericalAngles actual)
         {
@@ -261,10 +260,10 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         {
             var sensor = TestDriver.ConnectedSensor();
             var native = TestDriver.Native(sensor);
-            standin_setServiceInfo(native, Runtime, true, 3661);
-            standin_setServiceInfo(native, NextServiceDate, true, 86400);
-            standin_setServiceInfo(native, LaserLowPower, true, 7200);
-            standin_setServiceInfo(native, LaserHighPower, true, 90);
+            standin_setServiceInfo(native, (int)ServiceInfoTypeProxy.SIT_RuntimeInfo, true, 3661);
+            standin_setServiceInfo(native, (int)ServiceInfoTypeProxy.SIT_NextServiceDate, true, 86400);
+            standin_setServiceInfo(native, (int)ServiceInfoTypeProxy.SIT_LaserLowPowerRuntime, true, 7200);
+            standin_setServiceInfo(native, (int)ServiceInfoTypeProxy.SIT_LaserHighPowerRuntime, true, 90);
             var serviceInfo = sensor.GetInterface<ISsiServiceInfo>();
 
             Assert.Equal(new TimeSpan(1, 1, 1), serviceInfo.GetServiceInfo<RuntimeInfo>().Value);
@@ -280,7 +279,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
         public void ServiceInfoTheInstrumentDoesNotSupplyIsNull()
         {
             var sensor = TestDriver.ConnectedSensor();
-            standin_setServiceInfo(TestDriver.Native(sensor), ServiceRequired, false, 0);
+            standin_setServiceInfo(TestDriver.Native(sensor), (int)ServiceInfoTypeProxy.SIT_ServiceRequiredInfo, false, 0);
             var serviceInfo = sensor.GetInterface<ISsiServiceInfo>();
             Assert.Null(serviceInfo.GetServiceInfo<ServiceRequiredInfo>());
             Assert.NotNull(serviceInfo.GetServiceInfo<RuntimeInfo>());
