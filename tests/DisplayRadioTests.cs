@@ -194,14 +194,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             display.SetButtonListener(recorder);
             display.SetButtonListener(display.DefaultButtonListener);
 
-            standin_pressButton(TestDriver.Native(sensor), 0, false);
+            standin_pressButton(TestDriver.Native(sensor), (int)Wrapper.ButtonTypeProxy.BT_Twist, false);
             Assert.Empty(recorder.Calls);
             Assert.True(display.GetIllumination());
 
             // An application listener that hands each button on to the default one.
             display.SetIllumination(false);
             display.SetButtonListener(new ButtonRecorder { HandOnTo = display.DefaultButtonListener });
-            standin_pressButton(TestDriver.Native(sensor), 1, true);
+            standin_pressButton(TestDriver.Native(sensor), (int)Wrapper.ButtonTypeProxy.BT_Up, true);
             Assert.True(display.GetIllumination());
         }
 
@@ -222,7 +222,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Tests
             var listener = new ButtonUpListener();
             proxy.setButtonListener(listener);
 
-            standin_pressButton(TestDriver.Native(sensor), 3, true);
+            standin_pressButton(TestDriver.Native(sensor), (int)Wrapper.ButtonTypeProxy.BT_Enter, true);
             Assert.Equal(new[] { Wrapper.ButtonTypeProxy.BT_Enter }, listener.Ups);
         }
 
