@@ -57,8 +57,8 @@ public class IPrism360DegreeTargetProxy : IPrismAdvancedTargetProxy {
   /// <summary>
   /// No support check is made here. isTargetLockModeSupported can be asked first.
   /// </summary>
-  public virtual void setTargetLockMode(Prism360DegreeTargetLockModeProxy targetlockMode) {
-    BrimetoSsiTotalStationPINVOKE.IPrism360DegreeTargetProxy_setTargetLockMode(swigCPtr, (int)targetlockMode);
+  public virtual void setTargetLockMode(Prism360DegreeTargetLockModeProxy targetLockMode) {
+    BrimetoSsiTotalStationPINVOKE.IPrism360DegreeTargetProxy_setTargetLockMode(swigCPtr, (int)targetLockMode);
     if (BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiTotalStationPINVOKE.SWIGPendingException.Retrieve();
   }
 
