@@ -45,7 +45,7 @@ public class IBrimetoMultiTrackMachineControlSwitchToTargetProxy : IBrimetoMulti
   public override bool Equals(object obj) {
     bool equal = false;
     if (obj is IBrimetoMultiTrackMachineControlSwitchToTargetProxy) {
-      equal = (((IBrimetoMultiTrackMachineControlSwitchToTargetProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64()) ? true : false;
+      equal = (((IBrimetoMultiTrackMachineControlSwitchToTargetProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64());
     }
 
     return equal;

@@ -43,7 +43,7 @@ public class IBrimetoMultiTrackMachineControlTargetProxy : IPrismIdTargetProxy {
   public override bool Equals(object obj) {
     bool equal = false;
     if (obj is IBrimetoMultiTrackMachineControlTargetProxy) {
-      equal = (((IBrimetoMultiTrackMachineControlTargetProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64()) ? true : false;
+      equal = (((IBrimetoMultiTrackMachineControlTargetProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64());
     }
 
     return equal;

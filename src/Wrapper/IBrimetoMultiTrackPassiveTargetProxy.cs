@@ -43,7 +43,7 @@ public class IBrimetoMultiTrackPassiveTargetProxy : IPrismAdvancedTargetProxy {
   public override bool Equals(object obj) {
     bool equal = false;
     if (obj is IBrimetoMultiTrackPassiveTargetProxy) {
-      equal = (((IBrimetoMultiTrackPassiveTargetProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64()) ? true : false;
+      equal = (((IBrimetoMultiTrackPassiveTargetProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64());
     }
 
     return equal;

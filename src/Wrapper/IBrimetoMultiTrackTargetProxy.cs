@@ -39,7 +39,7 @@ public class IBrimetoMultiTrackTargetProxy : IPrismIdTargetProxy {
   public override bool Equals(object obj) {
     bool equal = false;
     if (obj is IBrimetoMultiTrackTargetProxy) {
-      equal = (((IBrimetoMultiTrackTargetProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64()) ? true : false;
+      equal = (((IBrimetoMultiTrackTargetProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64());
     }
 
     return equal;

@@ -108,7 +108,7 @@ public class IObservationVector : IEnumerable<ITSObservationProxy> {
       // Size is read on each step, so growth during enumeration is picked up and shrinkage ends it
       // early.
       int size = collectionRef.Count;
-      bool moveOkay = (currentIndex+1 < size) ? true : false;
+      bool moveOkay = (currentIndex+1 < size);
       if (moveOkay) {
         currentIndex++;
         currentObject = collectionRef[currentIndex];

@@ -52,7 +52,7 @@ public class ITSObservationProxy : IDisposable {
   public override bool Equals(object obj) {
     bool equal = false;
     if (obj is ITSObservationProxy) {
-      equal = (((ITSObservationProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64()) ? true : false;
+      equal = (((ITSObservationProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64());
     }
 
     return equal;

@@ -39,7 +39,7 @@ public class ITrunnionAxisErrorCalibrationProxy : Brimeto.Ssi.DriverProxy.Common
   public override bool Equals(object obj) {
     bool equal = false;
     if (obj is ITrunnionAxisErrorCalibrationProxy) {
-      equal = (((ITrunnionAxisErrorCalibrationProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64()) ? true : false;
+      equal = (((ITrunnionAxisErrorCalibrationProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64());
     }
 
     return equal;

@@ -39,7 +39,7 @@ public class ITrunnionAxisErrorProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.II
   public override bool Equals(object obj) {
     bool equal = false;
     if (obj is ITrunnionAxisErrorProxy) {
-      equal = (((ITrunnionAxisErrorProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64()) ? true : false;
+      equal = (((ITrunnionAxisErrorProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64());
     }
 
     return equal;

@@ -50,7 +50,7 @@ SwigDirectorDisconnect();
   public override bool Equals(object obj) {
     bool equal = false;
     if (obj is ITurningStateChangedListenerProxy) {
-      equal = (((ITurningStateChangedListenerProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64()) ? true : false;
+      equal = (((ITurningStateChangedListenerProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64());
     }
 
     return equal;

@@ -110,7 +110,7 @@ public class IntVectorTS : IEnumerable<int> {
       // Size is re-read on every step. Elements are copied into currentObject one at a time, not
       // captured up front.
       int size = collectionRef.Count;
-      bool moveOkay = (currentIndex+1 < size) ? true : false;
+      bool moveOkay = (currentIndex+1 < size);
       if (moveOkay) {
         currentIndex++;
         currentObject = collectionRef[currentIndex];
