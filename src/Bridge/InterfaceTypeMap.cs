@@ -38,7 +38,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge
             Add((InterfaceType)InterfaceTypeTotalStation.TargetIdScanning, TRTS.SsiInterfaceTypeProxy_TargetIdScanning);
             // StatusLight and Display come from the shared InterfaceType enum, yet they are mapped
             // here to total-station proxy values.
-            Add((InterfaceType)Interfaces.InterfaceType.StatusLight, TRTS.SsiInterfaceTypeProxy_StatusLight);
+            Add(Interfaces.InterfaceType.StatusLight, TRTS.SsiInterfaceTypeProxy_StatusLight);
             Add((InterfaceType)InterfaceTypeTotalStation.ServoFocus, TRTS.SsiInterfaceTypeProxy_ServoFocus);
             Add((InterfaceType)InterfaceTypeTotalStation.ServoFocusAdvanced, TRTS.SsiInterfaceTypeProxy_ServoFocusAdvanced);
             Add((InterfaceType)InterfaceTypeTotalStation.RadioConfigurationTS, TRTS.SsiInterfaceTypeProxy_RadioConfigTS);
@@ -47,7 +47,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge
             // InterfaceTypeTotalStation.
             Add((InterfaceType)Interfaces.Vision.InterfaceTypeVision.Vision, TRTS.SsiInterfaceTypeProxy_Vision);
             Add((InterfaceType)Interfaces.Scanner.InterfaceTypeScanner.Scanner, TRTS.SsiInterfaceTypeProxy_Scanner);
-            Add((InterfaceType)Interfaces.InterfaceType.Display, TRTS.SsiInterfaceTypeProxy_Display);
+            Add(Interfaces.InterfaceType.Display, TRTS.SsiInterfaceTypeProxy_Display);
             Add((InterfaceType)InterfaceTypeTotalStation.SearchAndMeasure, TRTS.SsiInterfaceTypeProxy_SearchAndMeasure);
             Add((InterfaceType)InterfaceTypeTotalStation.IdleData, TRTS.SsiInterfaceTypeProxy_IdleData);
         }

@@ -60,7 +60,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
         // The step mapper is set again on every subscription, so the shared listener can translate
         // driver steps however many handlers are added.
         _calibrationStepChangedListenerBridgeContainer.GetListener()
-          .SetStepMapper((StepMapper)_stepMapper);
+          .SetStepMapper(_stepMapper);
       }
       remove { _calibrationStepChangedListenerBridgeContainer.Remove(value); }
     }

@@ -57,7 +57,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Calibration
         // Set on every add so the listener always holds the step mapper before any step change is
         // translated.
         _calibrationStepChangedListenerBridgeContainer.GetListener()
-          .SetStepMapper((StepMapper)_stepMapper);
+          .SetStepMapper(_stepMapper);
       }
       remove { _calibrationStepChangedListenerBridgeContainer.Remove(value); }
     }

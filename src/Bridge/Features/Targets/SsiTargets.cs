@@ -58,7 +58,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         throw new NotConnectedException();
       // The driver target is wrapped in a new object on every call, so two calls give two distinct
       // wrappers for one current target.
-      return (ITarget) SsiTargets.MapTarget(this._interfaceProxy.getCurrentTarget());
+      return SsiTargets.MapTarget(this._interfaceProxy.getCurrentTarget());
     }
 
     public override void SetTarget(ITarget target)
@@ -80,7 +80,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         throw new NotConnectedException();
       // The public type is translated to the driver type before creation, and the driver's result
       // is wrapped again by its reported type, not by the type that was requested.
-      return (ITarget) SsiTargets.MapTarget(this._interfaceProxy.createTarget(SsiTargets.TargetTypeMap.Map.MapKeyToValue(targetType)));
+      return SsiTargets.MapTarget(this._interfaceProxy.createTarget(SsiTargets.TargetTypeMap.Map.MapKeyToValue(targetType)));
     }
 
     /// <summary>
@@ -94,53 +94,53 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
       switch (target)
       {
         case TargetType.DirectReflex:
-          return (ITarget) new DirectReflexTarget(targetProxy, target);
+          return new DirectReflexTarget(targetProxy, target);
         case TargetType.DirectReflexHighPowerLaser:
-          return (ITarget) new DirectReflexHighPowerLaserTarget(targetProxy, target);
+          return new DirectReflexHighPowerLaserTarget(targetProxy, target);
         case TargetType.DirectReflexAdvanced:
-          return (ITarget) new DirectReflexAdvancedTarget(targetProxy, target);
+          return new DirectReflexAdvancedTarget(targetProxy, target);
         case TargetType.Prism:
-          return (ITarget) new PrismTarget(targetProxy, target);
+          return new PrismTarget(targetProxy, target);
         case TargetType.PrismId:
-          return (ITarget) new PrismIdTarget(targetProxy, target);
+          return new PrismIdTarget(targetProxy, target);
         case TargetType.PrismAdvanced:
-          return (ITarget) new PrismAdvancedTarget(targetProxy, target);
+          return new PrismAdvancedTarget(targetProxy, target);
         case TargetType.Brimeto360:
-          return (ITarget) new Brimeto360Target(targetProxy, target);
+          return new Brimeto360Target(targetProxy, target);
         case TargetType.Brimeto360Passive:
-          return (ITarget) new Brimeto360PassiveTarget(targetProxy, target);
+          return new Brimeto360PassiveTarget(targetProxy, target);
         case TargetType.BrimetoMultiTrack:
-          return (ITarget) new BrimetoMultiTrackTarget(targetProxy, target);
+          return new BrimetoMultiTrackTarget(targetProxy, target);
         case TargetType.BrimetoMultiTrackPassive:
-          return (ITarget) new BrimetoMultiTrackPassiveTarget(targetProxy, target);
+          return new BrimetoMultiTrackPassiveTarget(targetProxy, target);
         case TargetType.BrimetoMultiTrackMachineControl:
-          return (ITarget) new BrimetoMultiTrackMachineControlTarget(targetProxy, target);
+          return new BrimetoMultiTrackMachineControlTarget(targetProxy, target);
         case TargetType.BrimetoMultiTrackMachineControlSwitchTo:
-          return (ITarget) new BrimetoMultiTrackMachineControlSwitchToTarget(targetProxy, target);
+          return new BrimetoMultiTrackMachineControlSwitchToTarget(targetProxy, target);
         case TargetType.PrismFinelock:
-          return (ITarget) new PrismFinelockTarget(targetProxy, target);
+          return new PrismFinelockTarget(targetProxy, target);
         case TargetType.PrismFinelockLongRange:
-          return (ITarget) new PrismFinelockLongRangeTarget(targetProxy, target);
+          return new PrismFinelockLongRangeTarget(targetProxy, target);
         case TargetType.PrismLongRange:
-          return (ITarget) new PrismLongRangeTarget(targetProxy, target);
+          return new PrismLongRangeTarget(targetProxy, target);
         case TargetType.GreenHighPowerLaser:
-          return (ITarget) new GreenHighPowerLaserTarget(targetProxy, target);
+          return new GreenHighPowerLaserTarget(targetProxy, target);
         case TargetType.BrimetoActiveTrack360:
-          return (ITarget) new BrimetoActiveTrack360Target(targetProxy, target);
+          return new BrimetoActiveTrack360Target(targetProxy, target);
         case TargetType.ReflectiveFoilSticker:
-          return (ITarget) new ReflectiveFoilStickerTarget(targetProxy, target);
+          return new ReflectiveFoilStickerTarget(targetProxy, target);
         case TargetType.CateyeSticker:
-          return (ITarget) new CateyeStickerTarget(targetProxy, target);
+          return new CateyeStickerTarget(targetProxy, target);
         case TargetType.Prism360Degree:
-          return (ITarget) new Prism360DegreeTarget(targetProxy, target);
+          return new Prism360DegreeTarget(targetProxy, target);
         case TargetType.Cateye360Degree:
-          return (ITarget) new Cateye360DegreeTarget(targetProxy, target);
+          return new Cateye360DegreeTarget(targetProxy, target);
         case TargetType.TargetTypeImitation:
-          return (ITarget) new ImitationTarget(targetProxy, target);
+          return new ImitationTarget(targetProxy, target);
         case TargetType.Instrument:
-          return (ITarget) new InstrumentTarget(targetProxy, target);
+          return new InstrumentTarget(targetProxy, target);
         case TargetType.LaserPointerAdvanced:
-          return (ITarget) new LaserPointerAdvancedTarget(targetProxy, target);
+          return new LaserPointerAdvancedTarget(targetProxy, target);
         default:
           throw new ArgumentOutOfRangeException();
       }
