@@ -17,7 +17,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Targets
         protected internal PrismAdvancedTarget(ITargetProxy proxyObject, TargetType targetType) : base(proxyObject, targetType)
         {
         }
-        private static IEnumerable<WorkingMode> GetSupportedworkingModes(ITargetProxy proxyObject)
+        private static IEnumerable<WorkingMode> GetSupportedWorkingModes(ITargetProxy proxyObject)
         {
             return ITargetProxy.getPrismAdvancedTarget(proxyObject).listSupportedWorkingModes().Select(supportedWorkingMode => WorkingModeMap.Map.MapValueToKey(supportedWorkingMode));
         }
