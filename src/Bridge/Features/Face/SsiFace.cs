@@ -13,7 +13,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Face
     /// </summary>
     internal class SsiFace : SsiFaceBase
     {
-        readonly object _sychronizationObject = new object();
+        readonly object _synchronizationObject = new object();
 
         readonly ProxyTotalStationSensor _proxySensor;
         readonly ISsiFaceProxy _interface;
@@ -47,9 +47,9 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Face
 
         public override InstrumentFace GetFace()
         {
-            // Only this method serializes on _sychronizationObject; listing and changing the face
+            // Only this method serializes on _synchronizationObject; listing and changing the face
             // do not take the lock.
-            lock (_sychronizationObject)
+            lock (_synchronizationObject)
             {
                 if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
                     throw new NotConnectedException();

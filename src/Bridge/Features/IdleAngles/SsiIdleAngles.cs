@@ -22,7 +22,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.IdleAngles
 			_idleAnglesChangedListenerBridgeContainer;
 
 		private readonly ISsiIdleAnglesProxy _interface;
-		private readonly object _sychronizationObject = new object();
+		private readonly object _synchronizationObject = new object();
 
 		public SsiIdleAngles(ProxyTotalStationSensor proxySensor, ISsiInterfaceProxy interfaceProxy)
 		{
@@ -68,7 +68,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.IdleAngles
 		{
 			// Serialises start and stop so CurrentStreamingState moves through one transition at a
 			// time.
-			lock (_sychronizationObject)
+			lock (_synchronizationObject)
 			{
 				if (_proxySensor.ConnectionState != ConnectionState.Connected)
 				{
@@ -94,7 +94,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.IdleAngles
 
 		public override void StopStreamingIdleAngles()
 		{
-			lock (_sychronizationObject)
+			lock (_synchronizationObject)
 			{
 				if (_proxySensor.ConnectionState != ConnectionState.Connected)
 				{

@@ -21,7 +21,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Reticle
     /// <seealso cref="ISsiReticle.SetReticleBrightness"/>
     public override void SetReticleBrightness(int level)
     {
-      lock (_sychronizationObject)
+      lock (_synchronizationObject)
       {
         // Level is a percentage from 0 to 100 inclusive, checked before the connection so bad
         // input is reported even when disconnected.
@@ -44,7 +44,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Reticle
     /// <seealso cref="ISsiReticle.GetReticleBrightness"/>
     public override int GetReticleBrightness()
     {
-      lock (_sychronizationObject)
+      lock (_synchronizationObject)
       {
         if (_proxySensor.ConnectionState != ConnectionState.Connected)
         {
@@ -78,7 +78,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Reticle
 
     private readonly ProxyTotalStationSensor _proxySensor;
     private readonly ISsiReticleProxy _interfaceProxy;
-    private readonly object _sychronizationObject = new Object();
+    private readonly object _synchronizationObject = new Object();
     #endregion
   }
 }

@@ -15,7 +15,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.TargetAiming
     {
         private readonly ProxyTotalStationSensor _proxySensor;
         private readonly ISsiTargetAimingProxy _interfaceProxy;
-        private readonly object _sychronizationObject = new object();
+        private readonly object _synchronizationObject = new object();
 
         public SsiTargetAiming(ProxyTotalStationSensor proxySensor, Common.Wrapper.ISsiInterfaceProxy interfaceProxy)
         {
@@ -89,7 +89,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.TargetAiming
 
         public override void SetTargetAimingParameter(ITargetAimingParameter parameter)
         {
-            lock (_sychronizationObject)
+            lock (_synchronizationObject)
             {
                 if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
                 {
@@ -131,7 +131,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.TargetAiming
 
         public override ITargetAimingParameter GetTargetAimingParameter(TargetAimingParameterType parameter)
         {
-            lock (_sychronizationObject)
+            lock (_synchronizationObject)
             {
                 if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
                 {

@@ -9,7 +9,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Tilt
     {
         readonly ProxyTotalStationSensor _proxySensor;
         readonly ISsiTiltCompensatorProxy _interfaceProxy;
-        readonly object _sychronizationObject = new object();
+        readonly object _synchronizationObject = new object();
         public SsiTiltCompensator(ProxyTotalStationSensor proxySensor, ISsiInterfaceProxy interfaceProxy)
         {
             _proxySensor = proxySensor;
@@ -39,7 +39,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Tilt
             // The lock serializes enable and disable calls, so the connection check and the set
             // run as one step and calls from different threads don't interleave. The getter isn't
             // locked, so a read may run during a switch.
-            lock (_sychronizationObject)
+            lock (_synchronizationObject)
             {
                 if (_proxySensor.ConnectionState != Brimeto.Ssi.Connection.ConnectionState.Connected)
                 {
@@ -50,7 +50,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Tilt
         }
         public override void DisableCompensator()
         {
-            lock (_sychronizationObject)
+            lock (_synchronizationObject)
             {
                 if (_proxySensor.ConnectionState != Brimeto.Ssi.Connection.ConnectionState.Connected)
                 {
