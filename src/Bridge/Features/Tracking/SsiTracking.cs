@@ -192,18 +192,16 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Tracking
             public override void observationTracked(TrackingObservationsEventProxy arg0)
             {
                 Interfaces.TotalStation.Observations.IObservationContainer observationContainer = null;
-                // Despite its name, this flag is true when mapping succeeded and false when it
-                // threw.
-                bool observationThrown = true;
+                bool observationMapped = true;
                 try
                 {
                     observationContainer = SsiMeasurement.MapObservations(arg0.getObservationContainer());
                 }
                 catch (Exception)
                 {
-                    observationThrown = false;
+                    observationMapped = false;
                 }
-                if (observationThrown)
+                if (observationMapped)
                 {
                     // On success the event carries no exception.
                     EventInvokeQueue?.Enqueue(new TrackingObservationsEventArgs(observationContainer, null));
