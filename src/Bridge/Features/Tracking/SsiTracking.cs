@@ -211,10 +211,10 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Tracking
                     // The fallback uses the non-throwing accessor so that a partial container can
                     // still be delivered alongside the error flags.
                     observationContainer = SsiMeasurement.MapObservations(arg0.getObservationContainerNoThrow());
-                    var tracingObservationException = arg0.getException();
+                    var trackingObservationException = arg0.getException();
                     // Carries the native error flags for tilt out of range, wrong target distance,
                     // target lost on measurement and multiple reflective objects.
-                    var exception = new InvalidTrackingObservationsException(observationContainer, tracingObservationException.isTiltOutOfRange(), tracingObservationException.isWrongTargetDistance(), tracingObservationException.isTargetLostOnMeasurement(), tracingObservationException.multipleReflectiveObjectsDetected());
+                    var exception = new InvalidTrackingObservationsException(observationContainer, trackingObservationException.isTiltOutOfRange(), trackingObservationException.isWrongTargetDistance(), trackingObservationException.isTargetLostOnMeasurement(), trackingObservationException.multipleReflectiveObjectsDetected());
                     EventInvokeQueue?.Enqueue(new TrackingObservationsEventArgs(observationContainer, exception));
                 }
             }
