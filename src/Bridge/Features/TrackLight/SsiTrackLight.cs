@@ -55,7 +55,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.TrackLight
             }
             // The public state is translated once here; the support check below translates it
             // again and must see the same native value that is then set.
-            var translateState_JNI_to_Wrapper = TrackLightStateMap.Map.MapKeyToValue(state);
+            var proxyState = TrackLightStateMap.Map.MapKeyToValue(state);
 
             // Rejects a state the instrument does not list as supported before anything is sent to
             // the native layer.
@@ -63,7 +63,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.TrackLight
             {
                 throw new ArgumentException("Given tracklight state is not supported", "state");
             }
-            _interfaceProxy.setTrackLightState(translateState_JNI_to_Wrapper);
+            _interfaceProxy.setTrackLightState(proxyState);
         }
 
         /// <summary>
