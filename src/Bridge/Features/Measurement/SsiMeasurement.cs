@@ -122,12 +122,12 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Measurement
             // An empty parameter list is allowed and sends an empty vector to the driver.
             var parameters = measurementSettings.MeasurementParameters;
             MeasurementParameterVector parameterVector = new MeasurementParameterVector();
-            foreach (var meaurementSettingParameter in parameters)
+            foreach (var measurementSettingParameter in parameters)
             {
                 // Only parameters that carry a native proxy object can be forwarded, in practice
                 // those produced by CreateMeasurementParameter. Any other IMeasurementParameter
                 // implementation is rejected with ArgumentException.
-                var holder = meaurementSettingParameter as IProxyObjectHolder<IMeasurementParameterProxy>;
+                var holder = measurementSettingParameter as IProxyObjectHolder<IMeasurementParameterProxy>;
                 if (holder == null)
                 {
                     throw new System.ArgumentException("Unknown Measurement parameter subclass", nameof(measurementSettings));
