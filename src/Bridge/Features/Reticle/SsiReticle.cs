@@ -58,7 +58,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Reticle
     #region Constructors
 
     /// <summary>
-    /// Constructs the SSi Reticle object
+    /// Constructs the Ssi Reticle object
     /// </summary>
     /// <param name="proxySensor">The driver object this instance was created by.</param>
     /// <param name="interfaceProxy">The proxy for this instance.</param>
