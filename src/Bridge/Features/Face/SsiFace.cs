@@ -38,8 +38,8 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.Face
             if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
                 throw new NotConnectedException();
 
-            InstrumentFaceVector v = _interface.listSupportedInstrumentFaces();
-            foreach (InstrumentFaceProxy proxy in v)
+            InstrumentFaceVector faces = _interface.listSupportedInstrumentFaces();
+            foreach (InstrumentFaceProxy proxy in faces)
             {
                 yield return InstrumentFaceMap.Map.MapValueToKey(proxy);
             }
