@@ -167,7 +167,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.DisplayBeta
                 // Every byte after the header counts as pixel data, including any trailing bytes.
                 int dataSize = (int)bitmapStream.Length - offset;
 
-                SubStream s = new SubStream(bitmapStream, offset, dataSize);
+                SubStream pixelStream = new SubStream(bitmapStream, offset, dataSize);
                 byte[] pixels = new byte[dataSize];
 
                 // Both branches leave pixels ordered top row first. Bottom-up files store the last
@@ -175,7 +175,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.DisplayBeta
                 if (h < 0)
                 {
                     // Top-down bitmap
-                    s.Read(pixels, 0, dataSize);
+                    pixelStream.Read(pixels, 0, dataSize);
                 }
                 else
                 {
@@ -183,7 +183,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Bridge.Features.DisplayBeta
 
                     for (int p = (bitmapHeight - 1) * stride; p >= 0; p -= stride)
                     {
-                        s.Read(pixels, p, stride);
+                        pixelStream.Read(pixels, p, stride);
                     }
                 }
 
